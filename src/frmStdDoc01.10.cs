@@ -1,0 +1,597 @@
+using ADODB;
+using ADOX;
+using AVL_Plus;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace AVL_Plus
+{
+	public partial class frmStdDoc01 : Form
+	{
+		private void runCounterHistory(int fileFormat)
+		{
+			bool flag = true;
+			bool local = this.chkboxTimeZone.Checked;
+			DateTime fechaInicio;
+			DateTime fechaFinal;
+			DateTime dateTime;
+			string text = "";
+			if (this.chklistEvents.SelectedItems.Count == 1)
+			{
+				text = ((counter)this.chklistEvents.SelectedItem).description.ToLower();
+				text = text.Replace(" ", "_");
+				text = text.Replace("á", "a");
+				text = text.Replace("é", "e");
+				text = text.Replace("í", "i");
+				text = text.Replace("ó", "o");
+				text = text.Replace("ú", "u");
+				text = text.Replace("ñ", "n");
+			}
+			else
+			{
+				text = "contadores";
+			}
+			if (local)
+			{
+				dateTime = this.dtpFechaInicio.Value;
+				fechaInicio = dateTime.ToUniversalTime();
+				dateTime = this.dtpFechaFinal.Value;
+				fechaFinal = dateTime.ToUniversalTime();
+			}
+			else
+			{
+				fechaInicio = this.dtpFechaInicio.Value;
+				fechaFinal = this.dtpFechaFinal.Value;
+			}
+			PdfWriter pdfWriter = null;
+			Document document = null;
+			PdfPTable pdfPTable = null;
+			float[] relativeWidths = new float[9]
+			{
+				0.5f,
+				0.3f,
+				2.3f,
+				0.6f,
+				2.1f,
+				0.9f,
+				0.5f,
+				0.9f,
+				0.9f
+			};
+			Font font = new Font();
+			font.Size = 8f;
+			string separator = "\t";
+			StreamWriter streamWriter = null;
+			FileStream fileStream = null;
+			OleDbConnection oleDbConnection = null;
+			OleDbCommand oleDbCommand = null;
+			string text2 = "";
+			string text3 = "";
+			dtOps dtOps = new dtOps();
+			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			switch (fileFormat)
+			{
+			case 1:
+				saveFileDialog.Filter = "Archivo de texto de Excel (*.csv)|*.csv|Todos los archivos (*.*)|*.*";
+				saveFileDialog.DefaultExt = "csv";
+				break;
+			case 2:
+				saveFileDialog.Filter = "Base de datos de Access (*.mdb)|*.mdb|Todos los archivos (*.*)|*.*";
+				saveFileDialog.DefaultExt = "mdb";
+				break;
+			case 3:
+				saveFileDialog.Filter = "PDF (*.pdf)|*.pdf|Todos los archivos (*.*)|*.*";
+				saveFileDialog.DefaultExt = "pdf";
+				break;
+			}
+			saveFileDialog.FileName = string.Format("historial_de_{0}.{1}", text, saveFileDialog.DefaultExt);
+			saveFileDialog.RestoreDirectory = true;
+			saveFileDialog.AddExtension = true;
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			string fileName = saveFileDialog.FileName;
+			this.WorkSatateForm(true);
+			this.logClear();
+			this.logAdd("Preparando archivos para la operación.\r\n");
+			if (File.Exists(fileName))
+			{
+				try
+				{
+					File.Delete(fileName);
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ex.Message);
+					this.logAdd("Error al sobrescribir el archivo.\r\n");
+					this.logAdd("Listo (Cancelado por error).\r\n");
+					this.WorkSatateForm(false);
+					return;
+				}
+			}
+			fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+			try
+			{
+				switch (fileFormat)
+				{
+				case 1:
+					streamWriter = new StreamWriter(fileStream, Encoding.Unicode);
+					streamWriter.WriteLine(string.Concat(new string[]
+					{
+						"regId",
+						separator,
+						"mId",
+						separator,
+						"mDescription",
+						separator,
+						"counterId",
+						separator,
+						"counterDescription",
+						separator,
+						"Value",
+						separator,
+						"Unit",
+						separator,
+						"gps_datetime",
+						separator,
+						"system_datetime"
+					}));
+					break;
+				case 2:
+				{
+					this.logAdd("Creando base de datos.\r\n");
+					CatalogClass catalogClass = new CatalogClass();
+					catalogClass.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Engine Type=5");
+					ADODB.Connection connection = catalogClass.ActiveConnection as ADODB.Connection;
+					if (connection != null)
+					{
+						connection.Close();
+					}
+					catalogClass.ActiveConnection = null;
+					catalogClass = null;
+					string connectionString = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source = " + fileName + ";";
+					oleDbConnection = new OleDbConnection(connectionString);
+					oleDbCommand = new OleDbCommand();
+					oleDbCommand.Connection = oleDbConnection;
+					oleDbConnection.Open();
+					oleDbCommand.CommandText = "CREATE TABLE `mList` (`mId` CHAR(4) NOT NULL PRIMARY KEY, `mDescription` CHAR(60), `mPlaca` CHAR(20), `mDevice` CHAR(15), `mDevice_version` CHAR(7), `mImei` CHAR(15), `mPhoneNumber` CHAR(15), `mDriverId` CHAR(15), `mActivo` CHAR(1));";
+					oleDbCommand.ExecuteNonQuery();
+					this.logAdd("Se creó la tabla de móviles.\r\n");
+					oleDbCommand.CommandText = "CREATE TABLE `countersLog` (`regId` CHAR(15) NOT NULL PRIMARY KEY, `mId` CHAR(4), `counterId` CHAR(1), `counterDescription` CHAR(100), `value` INTEGER, `unit` CHAR(30), `gps_datetime` CHAR(19), `system_datetime` CHAR(19))";
+					oleDbCommand.ExecuteNonQuery();
+					this.logAdd("Se creó la tabla de historial.\r\n");
+					break;
+				}
+				case 3:
+					document = new Document(PageSize.A4.Rotate());
+					document.SetMargins(10f, 10f, 10f, 10f);
+					pdfWriter = PdfWriter.GetInstance(document, fileStream);
+					document.Open();
+					pdfPTable = new PdfPTable(relativeWidths);
+					pdfPTable.WidthPercentage = 100f;
+					pdfPTable.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+					pdfPTable.AddCell(new Phrase(string.Format("regId", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("mId", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("mDescription", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("counterId", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("counterDescription", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("Value", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("Unit", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("gps_datetime", new object[0]), font));
+					pdfPTable.AddCell(new Phrase(string.Format("system_datetime", new object[0]), font));
+					document.Add(pdfPTable);
+					break;
+				}
+			}
+			catch (Exception ex2)
+			{
+				MessageBox.Show("Error al crear el archivo.\r\n" + ex2.Message);
+				this.logAdd("Error al crear el archivo.\r\n");
+				this.logAdd("Cancelado");
+				this.WorkSatateForm(false);
+				return;
+			}
+			this.logAdd("Móviles a consultar " + this.chklistMovilesOrFleets.CheckedItems.Count.ToString() + ".\r\n");
+			this.myDb.clearData("counters_log");
+			for (int i = 0; i < this.chklistMovilesOrFleets.CheckedItems.Count; i++)
+			{
+				Application.DoEvents();
+				if (this.myParent.stop)
+				{
+					this.logAdd("Cancelado.\r\n");
+					switch (fileFormat)
+					{
+					case 1:
+						streamWriter.Close();
+						fileStream.Dispose();
+						break;
+					case 2:
+						oleDbCommand = null;
+						oleDbConnection.Close();
+						oleDbConnection = null;
+						break;
+					case 3:
+						try
+						{
+							if (pdfWriter != null)
+							{
+								pdfWriter.Close();
+							}
+						}
+						catch
+						{
+						}
+						if (document != null)
+						{
+							document.Close();
+						}
+						if (fileStream != null)
+						{
+							fileStream.Dispose();
+						}
+						break;
+					}
+					this.WorkSatateForm(false);
+					this.myParent.stop = false;
+					this.myDb.stop = false;
+					return;
+				}
+				suMobile suMobile = (suMobile)this.chklistMovilesOrFleets.CheckedItems[i];
+				this.logAdd("Móvil ID: " + suMobile.mId + " - Descripción: " + suMobile.mDescription + ". ");
+				switch (fileFormat)
+				{
+				case 2:
+					try
+					{
+						oleDbCommand.CommandText = "INSERT INTO `mList` VALUES ('" + this.myParent.access_escape(suMobile.mId) + "', '" + this.myParent.access_escape(suMobile.mDescription) + "', '" + this.myParent.access_escape(suMobile.mPlaca) + "', '" + this.myParent.access_escape(suMobile.mDevice) + "', '" + this.myParent.access_escape(suMobile.mDevice_version) + "', '" + this.myParent.access_escape(suMobile.mImei) + "', '" + this.myParent.access_escape(suMobile.mPhoneNumber) + "', '" + suMobile.mDriverId.ToString() + "', '" + this.myParent.access_escape(suMobile.mActivo) + "');";
+						oleDbCommand.ExecuteNonQuery();
+					}
+					catch
+					{
+						string text4 = text2;
+						text2 = string.Concat(new string[]
+						{
+							text4,
+							"('",
+							this.myParent.access_escape(suMobile.mId),
+							"', '",
+							this.myParent.access_escape(suMobile.mDescription),
+							"', '",
+							this.myParent.access_escape(suMobile.mPlaca),
+							"', '",
+							this.myParent.access_escape(suMobile.mDevice),
+							"', '",
+							this.myParent.access_escape(suMobile.mDevice_version),
+							"', '",
+							this.myParent.access_escape(suMobile.mImei),
+							"', '",
+							this.myParent.access_escape(suMobile.mPhoneNumber),
+							"', '",
+							suMobile.mDriverId.ToString(),
+							"', '",
+							this.myParent.access_escape(suMobile.mActivo),
+							"')\r\n"
+						});
+					}
+					break;
+				}
+				foreach (counter current in this.chklistEvents.CheckedItems)
+				{
+					try
+					{
+						this.myDb.syncCounterHistory(suMobile.mId, current, fechaInicio, fechaFinal);
+						continue;
+					}
+					catch (Exception ex3)
+					{
+						if (ex3.Message == "")
+						{
+							this.myParent.stop = true;
+							break;
+						}
+						MessageBox.Show(ex3.Message);
+						continue;
+					}
+				}
+				Application.DoEvents();
+				if (this.myParent.stop)
+				{
+					this.logAdd("Cancelado.\r\n");
+					switch (fileFormat)
+					{
+					case 1:
+						streamWriter.Close();
+						fileStream.Dispose();
+						break;
+					case 2:
+						oleDbCommand = null;
+						oleDbConnection.Close();
+						oleDbConnection = null;
+						break;
+					case 3:
+						try
+						{
+							if (pdfWriter != null)
+							{
+								pdfWriter.Close();
+							}
+						}
+						catch
+						{
+						}
+						if (document != null)
+						{
+							document.Close();
+						}
+						if (fileStream != null)
+						{
+							fileStream.Dispose();
+						}
+						break;
+					}
+					this.WorkSatateForm(false);
+					this.myParent.stop = false;
+					this.myDb.stop = false;
+					return;
+				}
+				suCounterLog[] counterHistory = this.myDb.getCounterHistory(suMobile.mId, fechaInicio, fechaFinal);
+				if (counterHistory != null && counterHistory.Count<suCounterLog>() > 0)
+				{
+					int num = 0;
+					for (int j = 0; j < counterHistory.Count<suCounterLog>(); j++)
+					{
+						Application.DoEvents();
+						if (this.myParent.stop)
+						{
+							this.logAdd("Cancelado.\r\n");
+							switch (fileFormat)
+							{
+							case 1:
+								streamWriter.Close();
+								fileStream.Dispose();
+								break;
+							case 2:
+								oleDbCommand = null;
+								oleDbConnection.Close();
+								oleDbConnection = null;
+								break;
+							case 3:
+								try
+								{
+									if (pdfWriter != null)
+									{
+										pdfWriter.Close();
+									}
+								}
+								catch
+								{
+								}
+								if (document != null)
+								{
+									document.Close();
+								}
+								if (fileStream != null)
+								{
+									fileStream.Dispose();
+								}
+								break;
+							}
+							this.WorkSatateForm(false);
+							this.myParent.stop = false;
+							this.myDb.stop = false;
+							return;
+						}
+						string text5;
+						if (local && counterHistory[j].gps_UTC != "0000-00-00 00:00:00")
+						{
+							DateTime value = dtOps.getFromStr(counterHistory[j].gps_UTC, DateTimeKind.Utc);
+							value = value.ToLocalTime();
+							text5 = value.ToString("yyyy-MM-dd HH:mm:ss");
+						}
+						else
+						{
+							text5 = counterHistory[j].gps_UTC;
+						}
+						string text6 = text5;
+						string text7;
+						if (local && counterHistory[j].system_UTC != "0000-00-00 00:00:00")
+						{
+							DateTime value = dtOps.getFromStr(counterHistory[j].system_UTC, DateTimeKind.Utc);
+							value = value.ToLocalTime();
+							text7 = value.ToString("yyyy-MM-dd HH:mm:ss");
+						}
+						else
+						{
+							text7 = counterHistory[j].system_UTC;
+						}
+						string text8 = text7;
+						if (flag)
+						{
+							switch (fileFormat)
+							{
+							case 1:
+								streamWriter.WriteLine(string.Concat(new string[]
+								{
+									counterHistory[j].regId.ToString(),
+									separator,
+									counterHistory[j].mId,
+									separator,
+									this.myParent.csv_filter(suMobile.mDescription),
+									separator,
+									counterHistory[j].counterId.ToString(),
+									separator,
+									counterHistory[j].description,
+									separator,
+									counterHistory[j].value.ToString(),
+									separator,
+									counterHistory[j].unit,
+									separator,
+									text6,
+									separator,
+									text8
+								}));
+								break;
+							case 2:
+								try
+								{
+									oleDbCommand.CommandText = string.Concat(new string[]
+									{
+										"INSERT INTO `countersLog` VALUES ('",
+										counterHistory[j].regId.ToString(),
+										"','",
+										this.myParent.access_escape(counterHistory[j].mId),
+										"','",
+										counterHistory[j].counterId.ToString(),
+										"','",
+										this.myParent.access_escape(counterHistory[j].description),
+										"','",
+										counterHistory[j].value.ToString(),
+										"','",
+										this.myParent.access_escape(counterHistory[j].unit),
+										"','",
+										this.myParent.access_escape(text6),
+										"','",
+										this.myParent.access_escape(text8),
+										"')"
+									});
+									oleDbCommand.ExecuteNonQuery();
+								}
+								catch
+								{
+									oleDbCommand.CommandText = "SELECT COUNT(*) FROM `countersLog` WHERE `regId` = '" + counterHistory[j].regId.ToString() + "'";
+									int num3 = (int)oleDbCommand.ExecuteScalar();
+									if (num3 == 0)
+									{
+										string text4 = text3;
+										text3 = string.Concat(new string[]
+										{
+											text4,
+											"('",
+											counterHistory[j].regId.ToString(),
+											"','",
+											this.myParent.access_escape(counterHistory[j].mId),
+											"','",
+											counterHistory[j].counterId.ToString(),
+											"','",
+											this.myParent.access_escape(counterHistory[j].description),
+											"','",
+											counterHistory[j].value.ToString(),
+											"','",
+											this.myParent.access_escape(counterHistory[j].unit),
+											"','",
+											this.myParent.access_escape(text6),
+											"','",
+											this.myParent.access_escape(text8),
+											"')\r\n"
+										});
+									}
+								}
+								break;
+							case 3:
+							{
+								PdfPTable pdfPTable2 = new PdfPTable(relativeWidths);
+								pdfPTable2.WidthPercentage = 100f;
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].regId.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].mId.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(suMobile.mDescription.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].counterId.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].description.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].value.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(counterHistory[j].unit.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(text6.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(text8.ToString(), font));
+								document.Add(pdfPTable2);
+								break;
+							}
+							}
+							num++;
+						}
+					}
+					this.logAdd("Ok (" + num.ToString() + " registros).\r\n");
+					counterHistory = null;
+				}
+				else
+				{
+					this.logAdd("Ok (sin registros).\r\n");
+				}
+			}
+			switch (fileFormat)
+			{
+			case 1:
+			{
+				streamWriter.Close();
+				fileStream.Dispose();
+				break;
+			}
+			case 2:
+			{
+				oleDbCommand = null;
+				oleDbConnection.Close();
+				oleDbConnection = null;
+				bool flag2 = text2 != "" || text3 != "";
+				if (flag2)
+				{
+					frmLog frmLog = new frmLog();
+					frmLog.txtLog.Text = "Por errores no identificados los siguientes registros no pudieron ser guardados:\r\n\r\n";
+					if (text2 != "")
+					{
+						TextBox mListLog = frmLog.txtLog;
+						mListLog.Text = mListLog.Text + "En la tabla `mList`:\r\n" + text2 + "\r\n";
+					}
+					if (text3 != "")
+					{
+						TextBox countersLog = frmLog.txtLog;
+						countersLog.Text = countersLog.Text + "En la tabla `countersLog`:\r\n" + text3 + "\r\n";
+					}
+					frmLog.Show();
+				}
+				break;
+			}
+			case 3:
+			{
+				try
+				{
+					if (pdfWriter != null)
+					{
+						pdfWriter.Close();
+					}
+				}
+				catch
+				{
+				}
+				if (document != null)
+				{
+					document.Close();
+				}
+				if (fileStream != null)
+				{
+					fileStream.Dispose();
+				}
+				break;
+			}
+			}
+			this.logAdd("Listo.\r\n");
+			DialogResult dialogResult = MessageBox.Show("Proceso terminado. \r\n¿Desea abrir el archivo generado?", "Listo", MessageBoxButtons.YesNo);
+			if (dialogResult == DialogResult.Yes)
+			{
+				try
+				{
+					Process.Start(fileName);
+				}
+				catch (Exception ex4)
+				{
+					MessageBox.Show(string.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", ex4.Message));
+				}
+			}
+			this.WorkSatateForm(false);
+		}
+	}
+}
