@@ -1,0 +1,9 @@
+namespace AVL_Plus
+{
+    public struct retValues
+    {
+        public int intValue;
+        public bool boolValue;
+        public string strValue;
+    }
+}
