@@ -101,6 +101,7 @@ namespace AVL_Plus
 
         public string defFleetUNE = "";
         public bool fleetUNE = false;
+        public bool fleetNORRITEC = false;
 
         // Formatos de fecha y hora a aplicar
         public bool AmPm = false;
@@ -213,6 +214,7 @@ namespace AVL_Plus
             savePass = (myIni.GetKeyCryptValue("Connection", "savePass", "") == "Y");
 
             fleetUNE = (myIni.GetKeyValue("UNE_fleet", "isUNEfleet", defFleetUNE) == "Y");
+            fleetNORRITEC = (myIni.GetKeyValue("NORRITEC_fleet", "isNORRITECfleet", "N") == "Y");
 
             categories[cat_ItHistory] = "ItHistory";
             try
@@ -1110,4 +1112,10 @@ namespace AVL_Plus
 
         }
     }
+
+    public enum FILE_FORMATS { csv, pdf, kml }
+
+    public enum FILE_SPLITTING { noSplit, byMonth, byDay, byFleet }
+
+    public enum HISTORY_TYPES { itinerary, events, alerts, driver, counter, passenger, can_reader, mobile_status, services, quick_msg }
 }
