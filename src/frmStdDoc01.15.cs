@@ -7,7 +7,6 @@ using System.Linq;
 using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
 
 using ADOX;
 
@@ -175,7 +174,7 @@ namespace AVL_Plus
 
                         table = new PdfPTable(columnWidths);
                         table.WidthPercentage = 100;
-                        table.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                        table.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                         table.AddCell(new iTextSharp.text.Phrase(string.Format("regId"), pFont));
                         table.AddCell(new iTextSharp.text.Phrase(string.Format("mId"), pFont));
@@ -540,15 +539,6 @@ namespace AVL_Plus
         private void splitcMain_Panel1_Paint(object sender, PaintEventArgs e)
         {
 
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

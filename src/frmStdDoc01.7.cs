@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using ResizeWinFormsExample.Code;
 using AVL_Plus.sasService;
 using System.Web;
 
@@ -18,10 +17,6 @@ namespace AVL_Plus
 {
     public partial class frmStdDoc01 : Form
     {
-        dbPlus myDb;
-        int frmType;
-        frmMain myParent;
-
         private void runMyStatusHistoryPDF(ref suMobile[] _mobiles, DateTime _utcDtInit, DateTime _utcDtEnd, ref iTextSharp.text.Document PDFdoc, float[] HeaderSizes, float fontSize)
         {
             bool chboxTimeZone = chkboxTimeZone.Checked;
