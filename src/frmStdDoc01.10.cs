@@ -177,7 +177,7 @@ namespace AVL_Plus
 					document.Open();
 					pdfPTable = new PdfPTable(relativeWidths);
 					pdfPTable.WidthPercentage = 100f;
-					pdfPTable.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+					pdfPTable.DefaultCell.BackgroundColor = BaseColor.LightGray;
 					pdfPTable.AddCell(new Phrase(string.Format("regId", new object[0]), font));
 					pdfPTable.AddCell(new Phrase(string.Format("mId", new object[0]), font));
 					pdfPTable.AddCell(new Phrase(string.Format("mDescription", new object[0]), font));

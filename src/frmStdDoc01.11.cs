@@ -10,9 +10,7 @@ using System.Xml.Serialization;
 using System.Data.OleDb;
 using System.Security.Cryptography;
 
-using Inifiles;
 
-using System.Data.SqlServerCe;
 
 using ADOX;
 using ADODB;
@@ -195,7 +193,7 @@ namespace AVL_Plus
                         table.WidthPercentage = 100;
 
                         // Colocar color de fondo en columna
-                        table.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY ;
+                        table.DefaultCell.BackgroundColor = BaseColor.LightGray ;
 
                         // Se añaden los encabezados de la tabla.
                         table.AddCell(new Phrase(string.Format("regId"), font));

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Diagnostics;
 using System.Data.OleDb;
-using System.Data.SqlServerCe;
 using iTextSharp;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -155,7 +154,7 @@ namespace AVL_Plus
                             document.Open();
                             table = new PdfPTable(widths);
                             table.WidthPercentage = 100;
-                            table.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                            table.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                             table.AddCell(new Phrase(string.Format("regId"), fontPDF));
                             table.AddCell(new Phrase(string.Format("mId"), fontPDF));
                             table.AddCell(new Phrase(string.Format("mDescription"), fontPDF));

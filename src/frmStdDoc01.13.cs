@@ -175,7 +175,7 @@ namespace AVL_Plus
 
                         PDF_Table = new PdfPTable(PDF_TableCellRelativeWidths);
                         PDF_Table.WidthPercentage = 100;
-                        PDF_Table.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                        PDF_Table.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                         PDF_Table.AddCell(new Phrase(String.Format("regId"), PDF_TableFont));
                         PDF_Table.AddCell(new Phrase(String.Format("mId"), PDF_TableFont));
@@ -462,7 +462,7 @@ namespace AVL_Plus
                                 {
                                     // Excel text format
                                     case 1:
-                                        t.WriteLine(sample_cel[k].regId.ToString() + fieldSpliter + sample_cel[k].mId + fieldSpliter + sample_cel[k].eventID.ToString() + fieldSpliter + evtIDTranslation + fieldSpliter + sample_cel[k].vIndex.ToString() + fieldSpliter + myParent.csv_filter(dbAlt.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex)) + fieldSpliter + sample_cel[k].vValue.ToString() + fieldSpliter + sample_cel[k].slope.ToString() + fieldSpliter + myParent.csv_filter(sample_cel[k].address) + fieldSpliter + gps_GMT + fieldSpliter + system_GMT + fieldSpliter + sample_cel[k].latitude.ToString() + fieldSpliter + sample_cel[k].longitude.ToString() + fieldSpliter + sample_cel[k].speed.ToString() + fieldSpliter + sample_cel[k].precision.ToString() + fieldSpliter + sample_cel[k].altitude.ToString() + fieldSpliter + sample_cel[k].heading.ToString() + fieldSpliter + sample_cel[k].age.ToString());
+                                        t.WriteLine(sample_cel[k].regId.ToString() + fieldSpliter + sample_cel[k].mId + fieldSpliter + sample_cel[k].eventID.ToString() + fieldSpliter + evtIDTranslation + fieldSpliter + sample_cel[k].vIndex.ToString() + fieldSpliter + myParent.csv_filter(myDb.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex)) + fieldSpliter + sample_cel[k].vValue.ToString() + fieldSpliter + sample_cel[k].slope.ToString() + fieldSpliter + myParent.csv_filter(sample_cel[k].address) + fieldSpliter + gps_GMT + fieldSpliter + system_GMT + fieldSpliter + sample_cel[k].latitude.ToString() + fieldSpliter + sample_cel[k].longitude.ToString() + fieldSpliter + sample_cel[k].speed.ToString() + fieldSpliter + sample_cel[k].precision.ToString() + fieldSpliter + sample_cel[k].altitude.ToString() + fieldSpliter + sample_cel[k].heading.ToString() + fieldSpliter + sample_cel[k].age.ToString());
                                     break;
                                     // Access Database
                                     case 2:
@@ -474,7 +474,7 @@ namespace AVL_Plus
                                                 "'" + sample_cel[k].eventID.ToString() + "'" + "," +
                                                 "'" + evtIDTranslation + "'" + "," +
                                                 "'" + sample_cel[k].vIndex.ToString() + "'" + "," +
-                                                "'" + myParent.access_escape(dbAlt.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex)) + "'" + "," +
+                                                "'" + myParent.access_escape(myDb.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex)) + "'" + "," +
                                                 "'" + sample_cel[k].vValue.ToString() + "'" + "," +
                                                 "'" + sample_cel[k].slope.ToString() + "'" + "," +
                                                 "'" + myParent.access_escape(sample_cel[k].address) + "'" + "," +
@@ -503,7 +503,7 @@ namespace AVL_Plus
                                                 "'" + sample_cel[k].eventID.ToString() + "'" + "," +
                                                 "'" + evtIDTranslation + "'" + "," +
                                                 "'" + sample_cel[k].vIndex.ToString() + "'" + "," +
-                                                "'" + dbAlt.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex) + "'" + "," +
+                                                "'" + myDb.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex) + "'" + "," +
                                                 "'" + sample_cel[k].vValue.ToString() + "'" + "," +
                                                 "'" + sample_cel[k].slope.ToString() + "'" + "," +
                                                 "'" + myParent.access_escape(sample_cel[k].address) + "'" + "," +
@@ -531,7 +531,7 @@ namespace AVL_Plus
                                         rowTable.AddCell(new Phrase(sample_cel[k].eventID.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(evtIDTranslation.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].vIndex.ToString(), PDF_TableFont));
-                                        rowTable.AddCell(new Phrase(dbAlt.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex).ToString(), PDF_TableFont));
+                                        rowTable.AddCell(new Phrase(myDb.getCANVar_Description(sample_cel[k].mId, sample_cel[k].vIndex).ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].vValue.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].slope.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].address.ToString(), PDF_TableFont));

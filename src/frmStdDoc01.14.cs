@@ -178,7 +178,7 @@ namespace AVL_Plus
 
                         table = new PdfPTable(dWidths);
                         table.WidthPercentage = 100;
-                        table.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        table.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
 
                         table.AddCell(new Phrase(String.Format("regId"), headerFont));
                         table.AddCell(new Phrase(String.Format("mId"), headerFont));

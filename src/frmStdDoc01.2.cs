@@ -6,11 +6,9 @@ using System.IO;
 using System.Web.Services;
 using System.Web.Services.Discovery;
 using System.Xml.Serialization;
-using System.Data.SqlServerCe;
 
 using System.Data.OleDb;
 
-using IniParser;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -244,10 +242,10 @@ namespace AVL_Plus
 
                         pdfTable = new iTextSharp.text.pdf.PdfPTable(widths);
                         pdfTable.WidthPercentage = 100f;
-                        pdfTable.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+                        pdfTable.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
                         for (int a = 0; a < headers.Length; a++)
                         {
-                            Font fontCampo = new Font();
+                            iTextSharp.text.Font fontCampo = new iTextSharp.text.Font();
                             fontCampo.Size = ((historyBase)history).fontSize;
                             pdfTable.AddCell(new iTextSharp.text.Phrase(string.Format("{0}", headers[a]), fontCampo));
                         }

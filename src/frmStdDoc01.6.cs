@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using IniFile;
-using InfoBusinessLayer;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.codec;
-using System.Data.SqlServerCe;
 using System.Drawing.Imaging;
 using System.Diagnostics.CodeAnalysis;
 
@@ -224,7 +222,7 @@ namespace AVL_Plus
                                         csvAux += (_mobiles[i].mIdFleet.ToString() + myColSeparator + myParent.csv_filter(fleetName) + myColSeparator);
                                     }
 
-                                    csvAux += (m_history[j].eventID.ToString() + myColSeparator + eventType + myColSeparator + m_history[j].vIndex.ToString() + myColSeparator + myParent.csv_filter(dbAlt.getCANVar_Description(m_history[j].mId, m_history[j].vIndex)) + myColSeparator + m_history[j].vValue.ToString() + myColSeparator + m_history[j].slope.ToString() + myColSeparator + myParent.csv_filter(m_history[j].address) + myColSeparator + my_systemToLocalStr + myColSeparator + myGPStoLocalStr + myColSeparator + m_history[j].latitude.ToString() + myColSeparator + m_history[j].longitude.ToString() + myColSeparator + m_history[j].speed.ToString() + myColSeparator + m_history[j].precision.ToString() + myColSeparator + m_history[j].altitude.ToString() + myColSeparator + m_history[j].heading.ToString() + myColSeparator + m_history[j].age.ToString());
+                                    csvAux += (m_history[j].eventID.ToString() + myColSeparator + eventType + myColSeparator + m_history[j].vIndex.ToString() + myColSeparator + myParent.csv_filter(myDb.getCANVar_Description(m_history[j].mId, m_history[j].vIndex)) + myColSeparator + m_history[j].vValue.ToString() + myColSeparator + m_history[j].slope.ToString() + myColSeparator + myParent.csv_filter(m_history[j].address) + myColSeparator + my_systemToLocalStr + myColSeparator + myGPStoLocalStr + myColSeparator + m_history[j].latitude.ToString() + myColSeparator + m_history[j].longitude.ToString() + myColSeparator + m_history[j].speed.ToString() + myColSeparator + m_history[j].precision.ToString() + myColSeparator + m_history[j].altitude.ToString() + myColSeparator + m_history[j].heading.ToString() + myColSeparator + m_history[j].age.ToString());
 
                                     _StreamWriter.WriteLine(csvAux);
 
@@ -358,7 +356,7 @@ namespace AVL_Plus
                                     tablePDF.AddCell(new Phrase(eventType.ToString(), assetFont));
 
                                     tablePDF.AddCell(new Phrase(m_history[j].vIndex.ToString(), assetFont));
-                                    tablePDF.AddCell(new Phrase(dbAlt.getCANVar_Description(m_history[j].mId, m_history[j].vIndex).ToString(), assetFont));
+                                    tablePDF.AddCell(new Phrase(myDb.getCANVar_Description(m_history[j].mId, m_history[j].vIndex).ToString(), assetFont));
                                     tablePDF.AddCell(new Phrase(m_history[j].vValue.ToString(), assetFont));
                                     tablePDF.AddCell(new Phrase(m_history[j].slope.ToString(), assetFont));
 
@@ -489,7 +487,7 @@ namespace AVL_Plus
                                     }
 
                                     // Add to kml format
-                                    string vDescription = myParent.kml_filter(dbAlt.getCANVar_Description(m_history[j].mId, m_history[j].vIndex));
+                                    string vDescription = myParent.kml_filter(myDb.getCANVar_Description(m_history[j].mId, m_history[j].vIndex));
                                     string vIndex = m_history[j].vIndex.ToString();
 
 

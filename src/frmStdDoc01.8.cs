@@ -364,7 +364,7 @@ namespace AVL_Plus
                         myTable = new PdfPTable(colWidths);
 
                         myTable.WidthPercentage = 100;
-                        myTable.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                        myTable.DefaultCell.BackgroundColor = BaseColor.LightGray;
                         // Now Write the cells
                         myTable.AddCell(new Phrase(String.Format("regId"), myFont));
                         myTable.AddCell(new Phrase(String.Format("mId"), myFont));

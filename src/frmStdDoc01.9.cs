@@ -145,7 +145,7 @@ namespace AVL_Plus
 
                         pdfTable = new PdfPTable(widths);
                         pdfTable.WidthPercentage = 100;
-                        pdfTable.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                        pdfTable.DefaultCell.BackgroundColor = BaseColor.LightGray;
                         pdfTable.AddCell(new Phrase(string.Format("regId"), fontHeader));
                         pdfTable.AddCell(new Phrase(string.Format("mId"), fontHeader));
                         pdfTable.AddCell(new Phrase(string.Format("mDescription"), fontHeader));

@@ -859,7 +859,7 @@ namespace AVL_Plus
                                     }
 		                            header = new PdfPTable(cell_width);
 		                            header.WidthPercentage = 100;
-		                            header.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+		                            header.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                                     header.AddCell(new Phrase(string.Format("mId"), myFont));
                                     header.AddCell(new Phrase(string.Format("mDescription"), myFont));
@@ -902,7 +902,7 @@ namespace AVL_Plus
 
                                     header = new PdfPTable(cell_width);
 		                            header.WidthPercentage = 100;
-		                            header.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+		                            header.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                                     header.AddCell(new Phrase(string.Format("mId"), myFont));
                                     if (!myParent.myCfg.fleetNORRITEC)
@@ -1288,7 +1288,7 @@ namespace AVL_Plus
 
                             _PDFHeader = new PdfPTable(cell_width);
                             _PDFHeader.WidthPercentage = 100;
-                            _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                            _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                             _PDFHeader.AddCell(new Phrase(string.Format("mId"), myFont));
                             _PDFHeader.AddCell(new Phrase(string.Format("mDescription"), myFont));
@@ -1620,7 +1620,7 @@ namespace AVL_Plus
 
                             _PDFHeader = new PdfPTable(cell_width);
                             _PDFHeader.WidthPercentage = 100;
-                            _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                            _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
                             _PDFHeader.AddCell(new Phrase(string.Format("mId"), myFont));
                             _PDFHeader.AddCell(new Phrase(string.Format("mDescription"), myFont));
