@@ -554,8 +554,10 @@ namespace AVL_Plus {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(875, 644);
             this.Controls.Add(this.toolStripContainer1);
+            this.Icon = global::AVL_Plus.Properties.Resources.mars_ico;
+            this.MinimumSize = new System.Drawing.Size(750, 300);
             this.Name = "frmStdDoc01";
-            this.Text = "frmStdDoc01";
+            this.Text = "Recorridos";
             this.Load += new System.EventHandler(this.frmStdDoc01_Load);
             this.splitcMain.Panel1.ResumeLayout(false);
             this.splitcMain.Panel2.ResumeLayout(false);
