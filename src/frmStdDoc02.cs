@@ -855,7 +855,7 @@ namespace AVL_Plus
                                     {
                                         m_FontSize = 5.0f;
                                         myFont.Size = m_FontSize;
-                                        cell_width = new float[] { 0.5f,         0.9f,         1.1f,         0.7f,        0.9f,        0.7f,       0.5f,      1.5f,         0.5f,        0.7f,     0.5f,      1.3f,            0.9f,        1.1f,         1.3f,            1.1f};
+                                        cell_width = new float[] { 0.5f,         0.9f,         1.1f,         0.7f,        0.9f,        0.9f,        0.7f,       0.5f,      1.5f,         0.5f,        0.7f,     0.5f,      1.3f,            0.9f,        1.1f,         1.3f,            1.1f};
                                     }
 		                            header = new PdfPTable(cell_width);
 		                            header.WidthPercentage = 100;
