@@ -91,6 +91,18 @@ namespace AVLPlus.Tests
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result));
         }
 
+        /// <summary>Next time a file dialog shows, answer OK with the given file name (once).</summary>
+        public static void WhenFileDialog(string fileName)
+        {
+            lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                var dialog = (FileDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                dialog.FileName = fileName;
+                typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
+                f.DialogResult = DialogResult.OK;
+            }));
+        }
+
         /// <summary>Runs the action on the windows' thread and waits for it.</summary>
         public static void Run(Action action)
         {

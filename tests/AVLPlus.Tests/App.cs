@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using AVL_Plus;
+using Xunit;
+
+namespace AVLPlus.Tests
+{
+    /// <summary>Logs in through a real frmMain, calls the windows' private handlers, reads the files they write.</summary>
+    static class App
+    {
+        /// <summary>A new frmMain logged in as the user; <paramref name="choose"/> answers the fleet choice.</summary>
+        public static frmMain Login(StandInService service, string user, string pass, Action<frmFleetSelect> choose = null)
+        {
+            frmMain main = null;
+            Ui.When<frmLogin>(f =>
+            {
+                f.txtURL.Text = service.Url;
+                f.txtUser.Text = user;
+                f.txtPassword.Text = pass;
+                f.DialogResult = DialogResult.OK;
+            });
+            if (choose != null) Ui.When<frmFleetSelect>(f => { choose(f); f.DialogResult = DialogResult.OK; });
+            Ui.Run(() => { main = new frmMain(); main.Show(); });
+            return main;
+        }
+
+        /// <summary>Calls a private method (an event handler takes null, EventArgs.Empty).</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        public static T Field<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>Runs Program.Main (the program as started) on the windows' thread, after closing forms left by other tests.</summary>
+        public static void RunProgram()
+        {
+            Ui.Run(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                typeof(frmMain).Assembly.GetType("AVL_Plus.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            });
+        }
+
+        /// <summary>The program's temporary store in the current folder ({process}{pid}.tmp).</summary>
+        public static string TempStore()
+        {
+            var p = System.Diagnostics.Process.GetCurrentProcess();
+            return Path.GetFullPath(p.ProcessName + p.Id + ".tmp");
+        }
+
+        /// <summary>The text a PDF shows, in order, run together (cells wrap), from its inflated content streams. Asserts it is a real PDF first.</summary>
+        public static string PdfText(string file)
+        {
+            byte[] pdf = File.ReadAllBytes(file);
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+            Assert.True(pdf.Length > 1000);
+            string raw = Encoding.GetEncoding(1252).GetString(pdf);
+            var text = new StringBuilder();
+            for (int at = raw.IndexOf("stream\n"); at >= 0; at = raw.IndexOf("stream\n", at + 1))
+            {
+                int start = at + "stream\n".Length, end = raw.IndexOf("endstream", start);
+                if (end < 0 || raw.Substring(at - 3, 3) == "end") continue;
+                try
+                {
+                    using (var z = new DeflateStream(new MemoryStream(pdf, start + 2, end - start - 2), CompressionMode.Decompress))
+                    using (var r = new StreamReader(z, Encoding.GetEncoding(1252)))
+                        text.Append(r.ReadToEnd());
+                }
+                catch (InvalidDataException) { }
+            }
+            return string.Concat(Regex.Matches(text.ToString(), @"\((.*)\)Tj").Cast<Match>().Select(m => m.Groups[1].Value));
+        }
+    }
+}
