@@ -13,7 +13,23 @@ namespace AVL_Plus
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            try
+            {
+                Application.Run(new frmMain());
+            }
+            catch (ObjectDisposedException)
+            {
+                // Cancelado el inicio de sesión: frmMain se cerró al cargar; terminar el ciclo para que corra ApplicationExit
+                Application.Idle += exitOnIdle;
+                Application.Run();
+                Application.Idle -= exitOnIdle;
+            }
+        }
+
+        static void exitOnIdle(object sender, EventArgs e)
+        {
+            Application.Idle -= exitOnIdle;
+            Application.Exit();
         }
     }
 }
