@@ -53,7 +53,9 @@ namespace AVLPlus.Tests
 
         static void AnswerLocked()
         {
-            foreach (Form f in new List<Form>(EnumerateOpenForms()))
+            var open = new List<Form>(EnumerateOpenForms());
+            answered.RemoveWhere(f => !open.Contains(f) || !f.Visible); // a dialog shown again is answered again
+            foreach (Form f in open)
             {
                 if (answered.Contains(f) || !f.Visible) continue;
                 if (f.GetType().Name == "MessageBoxForm")
