@@ -91,6 +91,18 @@ namespace AVLPlus.Tests
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result));
         }
 
+        /// <summary>Next time a file dialog shows, type the path as its file name and accept it (once).</summary>
+        public static void WhenSaveFile(string path)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialog = f.GetType().GetField("owner", flags).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            }));
+        }
+
         /// <summary>Runs the action on the windows' thread and waits for it.</summary>
         public static void Run(Action action)
         {
