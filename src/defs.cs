@@ -220,7 +220,7 @@ namespace AVL_Plus
             try
             {
                 ArrayList myItCategories =  myIni.GetKeys(categories[cat_ItHistory]);
-                if (myItCategories.Count < 1)
+                if (!myItCategories.Contains("mId"))
                     colIncDef = "Y";
             }
             catch

@@ -27,10 +27,13 @@ namespace AVLPlus.Tests
             this.service = service;
         }
 
-        /// <summary>Logs in; fleet: -1 no fleet window (profile U), 0 "&lt; todas las flotas &gt;", else that fleet.</summary>
+        /// <summary>
+        /// Logs in from a new work folder (unless the test made one); fleet: -1 no fleet window (profile U),
+        /// 0 "&lt; todas las flotas &gt;", else that fleet.
+        /// </summary>
         frmMain Login(string user, string pass, int fleet = -1)
         {
-            dir = StandInService.NewWorkDir();
+            dir = dir ?? StandInService.NewWorkDir();
             frmMain main = null;
             Ui.When<frmLogin>(f =>
             {
@@ -190,6 +193,20 @@ namespace AVLPlus.Tests
         }
 
         [Fact]
+        public void Itinerary_history_writes_every_column_until_the_columns_are_configured_though_its_options_were_saved()
+        {
+            dir = StandInService.NewWorkDir();
+            var saved = new cfg();
+            saved.setLocalTimeZone(saved.cat_ItHistory, false);
+            saved.setExNoClose(saved.cat_ItHistory, false);
+
+            var form = Open(Login("despacho", "desp123"), 1, "M201");
+            string[] header = File.ReadLines(Run(form, "btnRunCSV_Click", "it.csv", OpenFileWindow)).First().Split('\t');
+            Assert.Equal(33, header.Length);
+            Assert.Equal("p_bloqueos", header[32]);
+        }
+
+        [Fact]
         public void Alert_history_writes_CSV_and_PDF()
         {
             var form = Open(Login("despacho", "desp123"), 3, "M201", "M202");
@@ -300,6 +317,85 @@ namespace AVLPlus.Tests
             }
             Assert.Equal(9, File.ReadAllLines(path).Length);
             Assert.StartsWith("9928\tM202\tBus 202 - Oriente\t512\tDiego Torres\t", File.ReadLines(path).First());
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(12)]
+        public void Cancel_stops_a_running_report_with_Cancelado_in_the_log(int type)
+        {
+            var main = Login("despacho", "desp123");
+            var form = Open(main, type, "M201", "M202");
+            var line = Get<TextBox>(form, "txtLogTemp");
+            EventHandler cancel = null;
+            cancel = (s, e) =>
+            {
+                if (!line.Text.Contains("M201")) return;
+                line.TextChanged -= cancel;
+                form.GetType().GetMethod("btnCancel_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            };
+            Ui.Run(() => line.TextChanged += cancel);
+
+            string path = Run(form, "btnRunCSV_Click", "c.csv", () => { });
+            string log = Log(form);
+            Assert.EndsWith("Cancelado.\r\n", log);
+            Assert.DoesNotContain("M202", log);
+            Assert.Empty(Rows(path));
+            Assert.False(main.stop);
+            Assert.True(Get<Button>(form, "btnRunCSV").Enabled);
+        }
+
+        [Theory]
+        [InlineData(1, 15, "2026-11-02 01:08:00")]
+        [InlineData(2, 6, "2026-11-02 01:06:04")]
+        [InlineData(6, 7, "2026-11-02 18:50:00")]
+        [InlineData(12, 5, "2026-11-02 02:02:00")]
+        public void Local_time_option_writes_the_times_in_the_local_zone_and_is_kept_in_the_ini(int type, int column, string first)
+        {
+            Environment.SetEnvironmentVariable("TZ", "America/Bogota");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var form = Open(Login("despacho", "desp123"), type, "M201");
+                Set(form, "chkboxTimeZone", true);
+                var rows = Rows(Run(form, "btnRunCSV_Click", "tz.csv", type == 1 ? (Action)OpenFileWindow : null));
+                Assert.Equal(first, rows[0][column]);
+                Assert.Contains(new cfg().localTimeZone, x => x);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", null);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Theory]
+        [InlineData("rbSplitByDay", "_2026-11-02:18 _2026-11-03:18 _2026-11-04:14")]
+        [InlineData("rbSplitByMonth", "_2026-11:50")]
+        [InlineData("rbSplitByFleet", "_Buses intermunicipales:18 _Buses urbanos:32")]
+        public void Multi_fleet_itinerary_history_splits_its_files_by_day_month_or_fleet(string split, string files)
+        {
+            var form = Open(Login("gerente", "gerente123", 0), 1, "11", "12");
+            Ui.Run(() => Get<RadioButton>(form, split).Checked = true);
+            string path = Run(form, "btnRunCSV_Click", "it.csv", () => { });
+
+            string[] split_files = Directory.GetFiles(dir, "it*.csv").OrderBy(f => f).ToArray();
+            Assert.Equal(files, string.Join(" ", split_files.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));
+            Assert.Contains(split_files.SelectMany(Rows), r => r.Take(7).SequenceEqual(new[] { "M101", "Bus 101 - Ruta Norte", "11", "Buses urbanos", "301", "Norte - ida", "6001" }));
+            Assert.False(File.Exists(path));
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(12)]
+        public void With_no_mobile_checked_a_report_writes_only_its_header(int type)
+        {
+            var form = Open(Login("despacho", "desp123"), type);
+            string path = Run(form, "btnRunCSV_Click", "none.csv", type == 1 ? (Action)OpenFileWindow : null);
+            Assert.Single(File.ReadAllLines(path));
+            Assert.EndsWith("Listo.\r\n", Log(form));
         }
     }
 }
