@@ -95,7 +95,7 @@ namespace AVLPlus.Tests
 
         /// <summary>
         /// Clicks a run button of the window (handler name), saves as the given file and answers what follows:
-        /// by default the closing "¿Desea abrir el archivo generado?" with No.
+        /// by default the closing "¿Desea abrir el archivo generado?" with No. Answers not used are dropped.
         /// </summary>
         string Run(Form form, string handler, string file, Action answers = null)
         {
@@ -103,6 +103,7 @@ namespace AVLPlus.Tests
             Ui.WhenSaveFile(path);
             (answers ?? (() => Ui.WhenMessage(DialogResult.No)))();
             Ui.Run(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }));
+            Ui.Forget();
             return path;
         }
 
@@ -337,7 +338,8 @@ namespace AVLPlus.Tests
             };
             Ui.Run(() => line.TextChanged += cancel);
 
-            string path = Run(form, "btnRunCSV_Click", "c.csv", () => { });
+            // Cancel is pressed while M201 is read (the end of a run that would not stop is answered too).
+            string path = Run(form, "btnRunCSV_Click", "c.csv", type == 1 ? (Action)OpenFileWindow : null);
             string log = Log(form);
             Assert.EndsWith("Cancelado.\r\n", log);
             Assert.DoesNotContain("M202", log);
@@ -347,11 +349,11 @@ namespace AVLPlus.Tests
         }
 
         [Theory]
-        [InlineData(1, 15, "2026-11-02 01:08:00")]
-        [InlineData(2, 6, "2026-11-02 01:06:04")]
-        [InlineData(6, 7, "2026-11-02 18:50:00")]
-        [InlineData(12, 5, "2026-11-02 02:02:00")]
-        public void Local_time_option_writes_the_times_in_the_local_zone_and_is_kept_in_the_ini(int type, int column, string first)
+        [InlineData(1, 15, "2026-11-02 01:08:00", 0)]
+        [InlineData(2, 6, "2026-11-02 01:06:04", 1)]
+        [InlineData(6, 7, "2026-11-02 18:50:00", 4)]
+        [InlineData(12, 5, "2026-11-02 02:02:00", 10)]
+        public void Local_time_option_writes_the_times_in_the_local_zone_and_is_kept_in_the_ini(int type, int column, string first, int category)
         {
             Environment.SetEnvironmentVariable("TZ", "America/Bogota");
             TimeZoneInfo.ClearCachedData();
@@ -361,7 +363,7 @@ namespace AVLPlus.Tests
                 Set(form, "chkboxTimeZone", true);
                 var rows = Rows(Run(form, "btnRunCSV_Click", "tz.csv", type == 1 ? (Action)OpenFileWindow : null));
                 Assert.Equal(first, rows[0][column]);
-                Assert.Contains(new cfg().localTimeZone, x => x);
+                Assert.True(new cfg().localTimeZone[category]);
             }
             finally
             {
@@ -378,7 +380,7 @@ namespace AVLPlus.Tests
         {
             var form = Open(Login("gerente", "gerente123", 0), 1, "11", "12");
             Ui.Run(() => Get<RadioButton>(form, split).Checked = true);
-            string path = Run(form, "btnRunCSV_Click", "it.csv", () => { });
+            string path = Run(form, "btnRunCSV_Click", "it.csv");
 
             string[] split_files = Directory.GetFiles(dir, "it*.csv").OrderBy(f => f).ToArray();
             Assert.Equal(files, string.Join(" ", split_files.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));

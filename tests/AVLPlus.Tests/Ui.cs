@@ -103,6 +103,12 @@ namespace AVLPlus.Tests
             }));
         }
 
+        /// <summary>Drops the answers given but not used yet.</summary>
+        public static void Forget()
+        {
+            lock (answers) answers.Clear();
+        }
+
         /// <summary>Runs the action on the windows' thread and waits for it.</summary>
         public static void Run(Action action)
         {
