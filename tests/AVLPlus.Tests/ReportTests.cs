@@ -143,26 +143,7 @@ namespace AVLPlus.Tests
             Ui.WhenMessage(DialogResult.No);
         }
 
-        [Fact]
-        public void Event_history_writes_CSV_PDF_and_KML_for_all_or_the_checked_events()
-        {
-            var form = Open(Login("despacho", "desp123"), 2, "M201", "M202");
-
-            var all = Rows(Run(form, "btnRunCSV_Click", "ev.csv"));
-            Assert.Equal(48, all.Length);
-            Assert.Equal(new[] { "1049", "M201", "Bus 201 - Oriente", "11", "Encendido", "Carrera 7 # 72-41, Bogotá", "2026-11-02 06:06:04", "2026-11-02 06:06:00" }, all[0].Take(8));
-            Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", Pdf(Run(form, "runPDF_Click", "ev.pdf")));
-            string kml = File.ReadAllText(Run(form, "runKML_Click", "ev.kml", KmlAnswers));
-            Assert.Equal(48, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
-            Assert.Contains("<coordinates>-74.089, 4.659, 2550</coordinates>", kml);
-
-            CheckOnly(form, "Exceso de velocidad", "Apertura de puerta");
-            var some = Rows(Run(form, "btnRunCSV_Click", "ev2.csv"));
-            Assert.Equal(new[] { "M201 13", "M201 20", "M202 4" }, some.Select(r => r[1] + " " + r[3]).Distinct().OrderBy(x => x));
-            Assert.Equal(9, some.Length);
-            Assert.Contains("No compatible con el tipo de evento \"Apertura de puerta\"", Log(form));
-        }
-
+        // Job 7
         [Fact]
         public void Itinerary_history_of_one_fleet_writes_the_configured_columns_the_kept_itineraries_and_their_summary()
         {
@@ -207,6 +188,28 @@ namespace AVLPlus.Tests
             Assert.Equal("p_bloqueos", header[32]);
         }
 
+        // Job 8
+        [Fact]
+        public void Event_history_writes_CSV_PDF_and_KML_for_all_or_the_checked_events()
+        {
+            var form = Open(Login("despacho", "desp123"), 2, "M201", "M202");
+
+            var all = Rows(Run(form, "btnRunCSV_Click", "ev.csv"));
+            Assert.Equal(48, all.Length);
+            Assert.Equal(new[] { "1049", "M201", "Bus 201 - Oriente", "11", "Encendido", "Carrera 7 # 72-41, Bogotá", "2026-11-02 06:06:04", "2026-11-02 06:06:00" }, all[0].Take(8));
+            Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", Pdf(Run(form, "runPDF_Click", "ev.pdf")));
+            string kml = File.ReadAllText(Run(form, "runKML_Click", "ev.kml", KmlAnswers));
+            Assert.Equal(48, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("<coordinates>-74.089, 4.659, 2550</coordinates>", kml);
+
+            CheckOnly(form, "Exceso de velocidad", "Apertura de puerta");
+            var some = Rows(Run(form, "btnRunCSV_Click", "ev2.csv"));
+            Assert.Equal(new[] { "M201 13", "M201 20", "M202 4" }, some.Select(r => r[1] + " " + r[3]).Distinct().OrderBy(x => x));
+            Assert.Equal(9, some.Length);
+            Assert.Contains("No compatible con el tipo de evento \"Apertura de puerta\"", Log(form));
+        }
+
+        // Job 9
         [Fact]
         public void Alert_history_writes_CSV_and_PDF()
         {
@@ -217,6 +220,7 @@ namespace AVLPlus.Tests
             Assert.Contains("|2024|M202|Bus 202 - Oriente|P|Botón de pánico|2026-11-04 08:29:00|N|", Pdf(Run(form, "runPDF_Click", "al.pdf")));
         }
 
+        // Job 10
         [Fact]
         public void Driver_history_writes_CSV_and_PDF()
         {
@@ -227,6 +231,7 @@ namespace AVLPlus.Tests
             Assert.Contains("|3040|M202|Bus 202 - Oriente|512|Diego Torres|N|sistema|2026-11-04 13:00:00", Pdf(Run(form, "runPDF_Click", "dr.pdf")));
         }
 
+        // Job 11
         [Fact]
         public void Counter_history_writes_the_checked_counters_and_their_sums_as_CSV_and_PDF()
         {
@@ -246,6 +251,7 @@ namespace AVLPlus.Tests
                 Rows(sums).Select(r => string.Join("\t", r)));
         }
 
+        // Job 12
         [Fact]
         public void Passenger_history_writes_CSV_PDF_and_the_totals_file()
         {
@@ -263,6 +269,7 @@ namespace AVLPlus.Tests
             Assert.Contains("|5049|M201|Bus 201 - Oriente|Estación Calle 100|N|1|15|12|0|", Pdf(Run(form, "runPDF_Click", "pa.pdf")));
         }
 
+        // Job 13
         [Fact]
         public void CAN_reader_history_writes_CSV_PDF_and_KML_for_all_or_the_checked_variables()
         {
@@ -280,6 +287,7 @@ namespace AVLPlus.Tests
             Assert.All(some, r => Assert.Equal("Revoluciones del motor (RPM)", r[6]));
         }
 
+        // Job 14
         [Fact]
         public void Status_history_writes_CSV_and_PDF()
         {
@@ -290,6 +298,7 @@ namespace AVLPlus.Tests
             Assert.Contains("|8025|M201|Bus 201 - Oriente|operador|2026-11-02 05:52:00|1", Pdf(Run(form, "runPDF_Click", "st.pdf")));
         }
 
+        // Job 15
         [Fact]
         public void Service_history_writes_CSV_and_PDF()
         {
@@ -301,6 +310,7 @@ namespace AVLPlus.Tests
             Assert.Contains("|9007|0|operador|M201|Bus 201 - Oriente|", Pdf(Run(form, "runPDF_Click", "sv.pdf")));
         }
 
+        // Job 16
         [Fact]
         public void Status_message_history_writes_CSV_and_PDF()
         {
@@ -320,6 +330,7 @@ namespace AVLPlus.Tests
             Assert.StartsWith("9928\tM202\tBus 202 - Oriente\t512\tDiego Torres\t", File.ReadLines(path).First());
         }
 
+        // Job 19
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
@@ -382,9 +393,9 @@ namespace AVLPlus.Tests
             Ui.Run(() => Get<RadioButton>(form, split).Checked = true);
             string path = Run(form, "btnRunCSV_Click", "it.csv");
 
-            string[] split_files = Directory.GetFiles(dir, "it*.csv").OrderBy(f => f).ToArray();
-            Assert.Equal(files, string.Join(" ", split_files.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));
-            Assert.Contains(split_files.SelectMany(Rows), r => r.Take(7).SequenceEqual(new[] { "M101", "Bus 101 - Ruta Norte", "11", "Buses urbanos", "301", "Norte - ida", "6001" }));
+            string[] splitFiles = Directory.GetFiles(dir, "it*.csv").OrderBy(f => f).ToArray();
+            Assert.Equal(files, string.Join(" ", splitFiles.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));
+            Assert.Contains(splitFiles.SelectMany(Rows), r => r.Take(7).SequenceEqual(new[] { "M101", "Bus 101 - Ruta Norte", "11", "Buses urbanos", "301", "Norte - ida", "6001" }));
             Assert.False(File.Exists(path));
         }
 
