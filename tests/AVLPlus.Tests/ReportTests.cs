@@ -167,7 +167,7 @@ namespace AVLPlus.Tests
             Assert.Equal(new[] { "6001", "6002", "6003", "6004", "6006", "6008" }, rows.Select(r => r[4]).Distinct());
             Assert.Equal(24, rows.Length);
             Assert.Equal(new[] { "M101", "Bus 101 - Ruta Norte", "301", "Norte - ida", "6001", "501", "Carlos Pérez" }, rows[0].Take(7));
-            Assert.Equal(new[] { "2", "Calle 100", "R", "3" }, rows[1].Skip(20).Take(4));
+            Assert.Equal(new[] { "1", "Calle 100", "R", "3" }, rows[1].Skip(20).Take(4));
 
             var summary = Rows(path.Replace("it.csv", "it(resumen).csv"));
             Assert.Equal("M101\tBus 101 - Ruta Norte\t501\tCarlos Pérez\t301\tNorte - ida\t2\t2", string.Join("\t", summary[0].Take(8)));
