@@ -30,7 +30,7 @@ namespace AVLPlus.Tests
         /// <summary>Clicks the window's button for a format, answering the file dialog and "¿Desea abrir el archivo generado?".</summary>
         static void Run(Form doc, string button, string file)
         {
-            Ui.WhenFileDialog(file);
+            Ui.WhenSaveFile(file);
             Ui.WhenMessage(DialogResult.No);
             Ui.Run(() => App.Field<Button>(doc, button).PerformClick());
         }

@@ -93,16 +93,22 @@ namespace AVLPlus.Tests
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = result));
         }
 
-        /// <summary>Next time a file dialog shows, answer OK with the given file name (once).</summary>
-        public static void WhenFileDialog(string fileName)
+        /// <summary>Next time a file dialog shows, type the path as its file name and accept it (once).</summary>
+        public static void WhenSaveFile(string path)
         {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().Name == "DialogForm", f =>
             {
-                var dialog = (FileDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                dialog.FileName = fileName;
-                typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
-                f.DialogResult = DialogResult.OK;
+                object dialog = f.GetType().GetField("owner", flags).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
             }));
+        }
+
+        /// <summary>Drops the answers given but not used yet.</summary>
+        public static void Forget()
+        {
+            lock (answers) answers.Clear();
         }
 
         /// <summary>Runs the action on the windows' thread and waits for it.</summary>
