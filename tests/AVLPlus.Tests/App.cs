@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -58,27 +57,17 @@ namespace AVLPlus.Tests
             return Path.GetFullPath(p.ProcessName + p.Id + ".tmp");
         }
 
-        /// <summary>The text a PDF shows, in order, run together (cells wrap), from its inflated content streams. Asserts it is a real PDF first.</summary>
-        public static string PdfText(string file)
+        /// <summary>The cells' texts of a PDF file (shown strings of its pages), joined with "|". Asserts it is a real PDF first.</summary>
+        public static string Pdf(string file)
         {
-            byte[] pdf = File.ReadAllBytes(file);
-            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
-            Assert.True(pdf.Length > 1000);
-            string raw = Encoding.GetEncoding(1252).GetString(pdf);
-            var text = new StringBuilder();
-            for (int at = raw.IndexOf("stream\n"); at >= 0; at = raw.IndexOf("stream\n", at + 1))
-            {
-                int start = at + "stream\n".Length, end = raw.IndexOf("endstream", start);
-                if (end < 0 || raw.Substring(at - 3, 3) == "end") continue;
-                try
-                {
-                    using (var z = new DeflateStream(new MemoryStream(pdf, start + 2, end - start - 2), CompressionMode.Decompress))
-                    using (var r = new StreamReader(z, Encoding.GetEncoding(1252)))
-                        text.Append(r.ReadToEnd());
-                }
-                catch (InvalidDataException) { }
-            }
-            return string.Concat(Regex.Matches(text.ToString(), @"\((.*)\)Tj").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.StartsWith("%PDF", File.ReadAllText(file, Encoding.ASCII));
+            Assert.True(new FileInfo(file).Length > 1000);
+            var reader = new iTextSharp.text.pdf.PdfReader(file);
+            var cells = Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>
+                Regex.Matches(Encoding.GetEncoding(1252).GetString(reader.GetPageContent(p)), @"^\((.*)\)Tj$", RegexOptions.Multiline)
+                .Cast<Match>().Select(m => m.Groups[1].Value)).ToArray();
+            reader.Close();
+            return string.Join("|", cells);
         }
     }
 }

@@ -51,7 +51,7 @@ namespace AVLPlus.Tests
                 "M302\tCamión 302 - Centro\tLGA-302\tAVL-200\t2.1\t358740000001259\t3101007777\t522\tY",
                 "M303\tCamión 303 - Periferia\tLGA-303\tAVL-100\t1.4\t358740000001296\t3101008888\t523\tY",
             }, File.ReadAllLines(Path.Combine(dir, "moviles.csv"), Encoding.Unicode));
-            string pdf = App.PdfText(Path.Combine(dir, "moviles.pdf"));
+            string pdf = App.Pdf(Path.Combine(dir, "moviles.pdf")).Replace("|", "");
             Assert.StartsWith("mIdmDescriptionmPlacamDevicemDevice_versionmImeimPhoneNumbermDriverIdmActivoM301", pdf);
             Assert.EndsWith("M303Camión 303 - PeriferiaLGA-303AVL-1001.43587400000012963101008888523Y", pdf);
             Ui.Run(() => main.Dispose());
@@ -75,7 +75,7 @@ namespace AVLPlus.Tests
             const string m303 = "M303|Camión 303 - Periferia|LGA-303|AVL-100|1.4|358740000001296|3101008888|523|Julián Restrepo|2|" +
                 "Transporte público intermunicipal|Y|Logística Andina|900123452-2|Calle 10 # 43-12, Medellín|flota21@example.com|6015550021";
             Assert.Equal(m303, csv[3].Replace('\t', '|'));
-            string pdf = App.PdfText(Path.Combine(dir, "offline.pdf"));
+            string pdf = App.Pdf(Path.Combine(dir, "offline.pdf")).Replace("|", "");
             Assert.Contains("mContactEmailmContactPhoneNumberM301", pdf);
             Assert.EndsWith("flota21@example.com6015550021", pdf);
             Assert.Contains("Total móviles sin conexión: 3.", App.Field<TextBox>(doc, "txtLog").Text);

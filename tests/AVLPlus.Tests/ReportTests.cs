@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AVL_Plus;
 using Xunit;
@@ -34,22 +32,8 @@ namespace AVLPlus.Tests
         frmMain Login(string user, string pass, int fleet = -1)
         {
             dir = dir ?? StandInService.NewWorkDir();
-            frmMain main = null;
-            Ui.When<frmLogin>(f =>
-            {
-                f.txtURL.Text = service.Url;
-                f.txtUser.Text = user;
-                f.txtPassword.Text = pass;
-                f.DialogResult = DialogResult.OK;
-            });
-            if (fleet >= 0)
-                Ui.When<frmFleetSelect>(f =>
-                {
-                    f.cmbFleet.SelectedItem = f.cmbFleet.Items.OfType<suFleet>().FirstOrDefault(x => x.FleetId == fleet) ?? f.cmbFleet.Items[0];
-                    f.DialogResult = DialogResult.OK;
-                });
-            Ui.Run(() => { main = new frmMain(); main.Show(); });
-            return main;
+            return App.Login(service, user, pass, fleet < 0 ? (Action<frmFleetSelect>)null : f =>
+                f.cmbFleet.SelectedItem = f.cmbFleet.Items.OfType<suFleet>().FirstOrDefault(x => x.FleetId == fleet) ?? f.cmbFleet.Items[0]);
         }
 
         /// <summary>Opens a report window as the menu does, checks the given mobiles (mId) or fleets (FleetId), sets the days.</summary>
@@ -120,18 +104,6 @@ namespace AVLPlus.Tests
             return File.ReadAllLines(path).Skip(1).Select(l => l.Split('\t')).ToArray();
         }
 
-        /// <summary>The cells' texts of a PDF file (shown strings of its pages), joined with "|".</summary>
-        static string Pdf(string path)
-        {
-            Assert.StartsWith("%PDF", File.ReadAllText(path, Encoding.ASCII));
-            var reader = new iTextSharp.text.pdf.PdfReader(path);
-            var cells = Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>
-                Regex.Matches(Encoding.GetEncoding(1252).GetString(reader.GetPageContent(p)), @"^\((.*)\)Tj$", RegexOptions.Multiline)
-                .Cast<Match>().Select(m => m.Groups[1].Value)).ToArray();
-            reader.Close();
-            return string.Join("|", cells);
-        }
-
         static void OpenFileWindow()
         {
             Ui.When<frmOpenFile>(f => f.DialogResult = DialogResult.Cancel);
@@ -197,7 +169,7 @@ namespace AVLPlus.Tests
             var all = Rows(Run(form, "btnRunCSV_Click", "ev.csv"));
             Assert.Equal(48, all.Length);
             Assert.Equal(new[] { "1049", "M201", "Bus 201 - Oriente", "11", "Encendido", "Carrera 7 # 72-41, Bogotá", "2026-11-02 06:06:04", "2026-11-02 06:06:00" }, all[0].Take(8));
-            Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", Pdf(Run(form, "runPDF_Click", "ev.pdf")));
+            Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", App.Pdf(Run(form, "runPDF_Click", "ev.pdf")));
             string kml = File.ReadAllText(Run(form, "runKML_Click", "ev.kml", KmlAnswers));
             Assert.Equal(48, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<coordinates>-74.089, 4.659, 2550</coordinates>", kml);
@@ -217,7 +189,7 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "al.csv"));
             Assert.Equal(12, rows.Length);
             Assert.Equal("2013\tM201\tBus 201 - Oriente\tV\tExceso de velocidad\t2026-11-02 07:16:00\tY\t2026-11-02 07:28:00\tsupervisor\tRevisado con el conductor", string.Join("\t", rows[0]));
-            Assert.Contains("|2024|M202|Bus 202 - Oriente|P|Botón de pánico|2026-11-04 08:29:00|N|", Pdf(Run(form, "runPDF_Click", "al.pdf")));
+            Assert.Contains("|2024|M202|Bus 202 - Oriente|P|Botón de pánico|2026-11-04 08:29:00|N|", App.Pdf(Run(form, "runPDF_Click", "al.pdf")));
         }
 
         // Job 10
@@ -228,7 +200,7 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "dr.csv"));
             Assert.Equal(20, rows.Length);
             Assert.Equal("3025\tM201\tBus 201 - Oriente\t512\tDiego Torres\tY\toperador\t2026-11-03 13:05:00", string.Join("\t", rows[4]));
-            Assert.Contains("|3040|M202|Bus 202 - Oriente|512|Diego Torres|N|sistema|2026-11-04 13:00:00", Pdf(Run(form, "runPDF_Click", "dr.pdf")));
+            Assert.Contains("|3040|M202|Bus 202 - Oriente|512|Diego Torres|N|sistema|2026-11-04 13:00:00", App.Pdf(Run(form, "runPDF_Click", "dr.pdf")));
         }
 
         // Job 11
@@ -242,7 +214,7 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "co1.csv"));
             Assert.Equal(new[] { "4049", "4057", "4065", "4073", "4081", "4089" }, rows.Select(r => r[0]));
             Assert.Equal("4049\tM201\tBus 201 - Oriente\t0\tDistancia total recorrida\t172747\tKm\t2026-11-02 23:50:00\t2026-11-02 23:50:06", string.Join("\t", rows[0]));
-            Assert.Contains("|4089|M202|Bus 202 - Oriente|0|Distancia total recorrida|183228|Km|", Pdf(Run(form, "runPDF_Click", "co1.pdf")));
+            Assert.Contains("|4089|M202|Bus 202 - Oriente|0|Distancia total recorrida|183228|Km|", App.Pdf(Run(form, "runPDF_Click", "co1.pdf")));
 
             Set(form, "chkboxSumCont", true);
             string sums = Run(form, "btnRunCSV_Click", "co2.csv");
@@ -266,7 +238,7 @@ namespace AVLPlus.Tests
                 Rows(path.Replace("pa.csv", "pa(totales).csv")).Select(r => string.Join("\t", r)));
 
             Set(form, "chkboxStatSummary", false);
-            Assert.Contains("|5049|M201|Bus 201 - Oriente|Estación Calle 100|N|1|15|12|0|", Pdf(Run(form, "runPDF_Click", "pa.pdf")));
+            Assert.Contains("|5049|M201|Bus 201 - Oriente|Estación Calle 100|N|1|15|12|0|", App.Pdf(Run(form, "runPDF_Click", "pa.pdf")));
         }
 
         // Job 13
@@ -277,7 +249,7 @@ namespace AVLPlus.Tests
             var all = Rows(Run(form, "btnRunCSV_Click", "can.csv"));
             Assert.Equal(30, all.Length);
             Assert.Equal("7034\tM201\tBus 201 - Oriente\t1\tNivel muy alto\t3\tRevoluciones del motor (RPM)\t3650", string.Join("\t", all[3].Take(8)));
-            Assert.Contains("|7060|M202|Bus 202 - Oriente|1|Nivel muy alto|2|Temperatura del motor|", Pdf(Run(form, "runPDF_Click", "can.pdf")));
+            Assert.Contains("|7060|M202|Bus 202 - Oriente|1|Nivel muy alto|2|Temperatura del motor|", App.Pdf(Run(form, "runPDF_Click", "can.pdf")));
             string kml = File.ReadAllText(Run(form, "runKML_Click", "can.kml", KmlAnswers));
             Assert.Equal(30, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
 
@@ -295,7 +267,7 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "st.csv"));
             Assert.Equal(24, rows.Length);
             Assert.Equal("8025\tM201\tBus 201 - Oriente\toperador\t2026-11-02 05:52:00\t1", string.Join("\t", rows[0]));
-            Assert.Contains("|8025|M201|Bus 201 - Oriente|operador|2026-11-02 05:52:00|1", Pdf(Run(form, "runPDF_Click", "st.pdf")));
+            Assert.Contains("|8025|M201|Bus 201 - Oriente|operador|2026-11-02 05:52:00|1", App.Pdf(Run(form, "runPDF_Click", "st.pdf")));
         }
 
         // Job 15
@@ -307,7 +279,7 @@ namespace AVLPlus.Tests
             Assert.Equal(22, rows.Length);
             Assert.Equal(new[] { "9007", "0", "operador", "M201", "Bus 201 - Oriente", "", "7002" }, rows[0].Take(7));
             Assert.Equal(new[] { "511", "Jorge Ramírez", "9523", "2026-11-02 09:12:00", "0", "operador", "Servicio registrado" }, rows[0].Skip(21));
-            Assert.Contains("|9007|0|operador|M201|Bus 201 - Oriente|", Pdf(Run(form, "runPDF_Click", "sv.pdf")));
+            Assert.Contains("|9007|0|operador|M201|Bus 201 - Oriente|", App.Pdf(Run(form, "runPDF_Click", "sv.pdf")));
         }
 
         // Job 16
@@ -318,7 +290,7 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "qm.csv"));
             Assert.Equal(18, rows.Length);
             Assert.Equal("9919\tM201\tBus 201 - Oriente\t511\tJorge Ramírez\t2026-11-02 07:02:00\t2026-11-02 07:03:00\t0\tInicio de recorrido\t1", string.Join("\t", rows[0]));
-            Assert.Contains("|9919|M201|Bus 201 - Oriente|511|Jorge Ramírez|2026-11-02 07:02:00|", Pdf(Run(form, "runPDF_Click", "qm.pdf")));
+            Assert.Contains("|9919|M201|Bus 201 - Oriente|511|Jorge Ramírez|2026-11-02 07:02:00|", App.Pdf(Run(form, "runPDF_Click", "qm.pdf")));
 
             string path = Path.Combine(dir, "qm2.csv");
             using (var w = new StreamWriter(path))
