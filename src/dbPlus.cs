@@ -582,41 +582,33 @@ namespace AVL_Plus
         // La excepción de cancelación de service_utiles (Exception("")) pasa sin cambios.
 
         /// <summary>
-        /// Fin de la ventana de consulta que empieza en ini: maxDays días (hasta las 23:59:59), sin pasar del fin
+        /// Parte el rango en ventanas de maxDays días (hasta las 23:59:59, sin pasar del fin) y hace la consulta
+        /// de cada una; entre ventanas revisa si el usuario canceló
         /// </summary>
-        static DateTime windowEnd(DateTime ini, DateTime end, int maxDays)
+        void syncWindows(DateTime dtInit, DateTime dtEnd, int maxDays, Action<DateTime, DateTime> query)
         {
-            DateTime wEnd = ini.AddDays(maxDays - 1).AddSeconds(86399); // 23 Hr 59 Min 59 seg.
-            if (wEnd > end)
+            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(maxDays))
             {
-                wEnd = end;
-            }
-            return wEnd;
-        }
-
-        /// <summary>
-        /// true si el usuario canceló (revisado entre ventanas)
-        /// </summary>
-        bool stopRequested()
-        {
-            Application.DoEvents();
-            return stop;
-        }
-
-        public void syncItHistory(string mId, string itId, DateTime dtInit, DateTime dtEnd)
-        {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxQDays))
-            {
-                if (stopRequested())
+                Application.DoEvents();
+                if (stop)
                 {
                     return;
                 }
 
-                wService.GetItHistory(mId, itId, pdtIni, windowEnd(pdtIni, dtEnd, wService.maxQDays));
+                DateTime wEnd = pdtIni.AddDays(maxDays - 1).AddSeconds(86399); // 23 Hr 59 Min 59 seg.
+                query(pdtIni, (wEnd > dtEnd) ? dtEnd : wEnd);
+            }
+        }
+
+        public void syncItHistory(string mId, string itId, DateTime dtInit, DateTime dtEnd)
+        {
+            syncWindows(dtInit, dtEnd, wService.maxQDays, (ini, end) =>
+            {
+                wService.GetItHistory(mId, itId, ini, end);
 
                 if (wService.avlItLogResp.ItsLog == null)
                 {
-                    continue;
+                    return;
                 }
 
                 using (SqliteConnection cn = openDb())
@@ -629,7 +621,7 @@ namespace AVL_Plus
                     }
                     tr.Commit();
                 }
-            }
+            });
         }
 
         /// <summary>
@@ -660,16 +652,11 @@ namespace AVL_Plus
 
         public void syncEventHistory(string mId, string evId, DateTime dtInit, DateTime dtEnd)
         {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxEvQDays))
+            syncWindows(dtInit, dtEnd, wService.maxEvQDays, (ini, end) =>
             {
-                if (stopRequested())
-                {
-                    return;
-                }
-
-                wService.GetEventHistory(mId, evId, pdtIni, windowEnd(pdtIni, dtEnd, wService.maxEvQDays));
+                wService.GetEventHistory(mId, evId, ini, end);
                 saveRows("eventos", wService.avlEvLsResp.evtList);
-            }
+            });
         }
 
         /// <summary>
@@ -691,16 +678,11 @@ namespace AVL_Plus
 
         public void syncAlertHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxQDays))
+            syncWindows(dtInit, dtEnd, wService.maxQDays, (ini, end) =>
             {
-                if (stopRequested())
-                {
-                    return;
-                }
-
-                wService.GetAlertHistory(mId, pdtIni, windowEnd(pdtIni, dtEnd, wService.maxQDays));
+                wService.GetAlertHistory(mId, ini, end);
                 saveRows("alertas", wService.avlAlertResp.alertList);
-            }
+            });
         }
 
         public suAlert[] getAlertHistory(string mId, DateTime dtInit, DateTime dtEnd)
@@ -714,16 +696,11 @@ namespace AVL_Plus
         /// </summary>
         public void syncCounterHistory(string mId, counter myCounter, DateTime dtInit, DateTime dtEnd)
         {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxQDays))
+            syncWindows(dtInit, dtEnd, wService.maxQDays, (ini, end) =>
             {
-                if (stopRequested())
-                {
-                    return;
-                }
-
-                wService.GetCounterHistory(mId, myCounter.id.ToString(), pdtIni, windowEnd(pdtIni, dtEnd, wService.maxQDays));
+                wService.GetCounterHistory(mId, myCounter.id.ToString(), ini, end);
                 saveRows("counters_log", wService.avlCounterLogResp.counterlogList, myCounter.description, myCounter.unit);
-            }
+            });
         }
 
         public suCounterLog[] getCounterHistory(string mId, DateTime dtInit, DateTime dtEnd)
@@ -734,16 +711,11 @@ namespace AVL_Plus
 
         public void syncDriverHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxQDays))
+            syncWindows(dtInit, dtEnd, wService.maxQDays, (ini, end) =>
             {
-                if (stopRequested())
-                {
-                    return;
-                }
-
-                wService.GetDriverHistory(mId, pdtIni, windowEnd(pdtIni, dtEnd, wService.maxQDays));
+                wService.GetDriverHistory(mId, ini, end);
                 saveRows("drivers_log", wService.avlDriverLogResp.driverslogList);
-            }
+            });
         }
 
         public suDriverLog[] getDrieverHistory(string mId, DateTime dtInit, DateTime dtEnd)
@@ -754,16 +726,11 @@ namespace AVL_Plus
 
         public void syncPassengerHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            for (DateTime pdtIni = dtInit; pdtIni < dtEnd; pdtIni = pdtIni.AddDays(wService.maxQDays))
+            syncWindows(dtInit, dtEnd, wService.maxQDays, (ini, end) =>
             {
-                if (stopRequested())
-                {
-                    return;
-                }
-
-                wService.GetPassengerHistory(mId, pdtIni, windowEnd(pdtIni, dtEnd, wService.maxQDays));
+                wService.GetPassengerHistory(mId, ini, end);
                 saveRows("passenger_log", wService.avlPassengerLogResp.passengerslogList);
-            }
+            });
         }
 
         public suPassengerLog[] getPassengerHistory(string mId, DateTime dtInit, DateTime dtEnd)
