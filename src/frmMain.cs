@@ -117,8 +117,6 @@ namespace AVL_Plus
                 myLogin.txtURL.Text = myCfg.wsURL;
                 myLogin.txtUser.Text = myCfg.user;
                 myLogin.txtPassword.Text = myCfg.pass;
-                myLogin.chkUser.Checked = myCfg.saveUser;
-                myLogin.chkPass.Checked = myCfg.savePass;
             }
             else
             {
@@ -126,6 +124,8 @@ namespace AVL_Plus
                 myLogin.txtUser.Text = this.mainDb.wsUser;
                 myLogin.txtPassword.Text = this.mainDb.wsPass;
             }
+            myLogin.chkUser.Checked = myCfg.saveUser;
+            myLogin.chkPass.Checked = myCfg.savePass;
 
             // Start loop
             do

@@ -33,8 +33,8 @@ namespace AVL_Plus
             }
             else
             {
-                startO = dtpFechaInicio.Value;
-                endO = dtpFechaFinal.Value;
+                startO = DateTime.SpecifyKind(dtpFechaInicio.Value, DateTimeKind.Utc);
+                endO = DateTime.SpecifyKind(dtpFechaFinal.Value, DateTimeKind.Utc);
             }
             //---------- PDF Settings -----------//
             PdfWriter writer = null;

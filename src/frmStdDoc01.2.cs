@@ -253,7 +253,7 @@ namespace AVL_Plus
                         pdfDocument.Add(pdfTable);
                         break;
                     case FILE_FORMATS.kml:
-                        myStreamWriter = new System.IO.StreamWriter(historyFileStream, System.Text.Encoding.Unicode);
+                        myStreamWriter = new System.IO.StreamWriter(historyFileStream, System.Text.Encoding.UTF8);
 
                         myStreamWriter.WriteLine(((historyBase)history).kml_header(base_name));
                         break;
@@ -267,6 +267,11 @@ namespace AVL_Plus
                     final = bufferingDate.AddDays(1).AddSeconds(-1);
                 DateTime initial = initialDate > bufferingDate ? initialDate : bufferingDate;
                 DateTime real_final = finalDate > final ? final : finalDate;
+                if (!((historyBase)history).isLocalDateTime)
+                {
+                    initial = DateTime.SpecifyKind(initial, DateTimeKind.Utc);
+                    real_final = DateTime.SpecifyKind(real_final, DateTimeKind.Utc);
+                }
 
                 ((historyBase)history).mobiles = null;
 

@@ -34,8 +34,8 @@ namespace AVL_Plus
             }
             else
             {
-                dt_FechaIni = this.dtpFechaInicio.Value;
-                dt_FechaFin = this.dtpFechaFinal.Value;
+                dt_FechaIni = DateTime.SpecifyKind(this.dtpFechaInicio.Value, DateTimeKind.Utc);
+                dt_FechaFin = DateTime.SpecifyKind(this.dtpFechaFinal.Value, DateTimeKind.Utc);
             }
 
             String csvSeparator = "\t";

@@ -379,7 +379,7 @@ namespace AVL_Plus
                                                                         "<visibility>0</visibility>" +
                                                                         "<name>{0} ({1})</name>" +
                                                                         "<styleUrl>#{0}</styleUrl>" +
-                                                                        "<description>RegId:{2}<br/>Address:{3}<br/>SystemDateTime:{4}       GPSDateTime:{5}<br/>Altitude:{6}<br/>Speed:{7}<br/>Precision:{8}<br/>Heading:{9}<br/>Age:{10}<br/>Limit_Exceeded:{11}<br/>Road_Over_Speed:{17}<br/>Driver:{15}</br>DriverId:{16}</description>" +
+                                                                        "<description>RegId:{2}<br/>Address:{3}<br/>SystemDateTime:{4}       GPSDateTime:{5}<br/>Altitude:{6}<br/>Speed:{7}<br/>Precision:{8}<br/>Heading:{9}<br/>Age:{10}<br/>Limit_Exceeded:{11}<br/>Road_Over_Speed:{17}<br/>Driver:{15}<br/>DriverId:{16}</description>" +
                                                                         "<Point><coordinates>{12}, {13}, {14}</coordinates></Point>" +
                                                                         "</Placemark>",
                                                                         myParent.kml_filter(sue[counter].eventDescription),

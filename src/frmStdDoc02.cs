@@ -959,13 +959,13 @@ namespace AVL_Plus
                     if (writer != null)
                         writer.Close();
                     
+                    if (PDFdoc!=null)
+                        PDFdoc.Close();
+
                     try {
                     if (PDFWriter!=null)
                         PDFWriter.Close();
                     } catch {}
-
-                    if (PDFdoc!=null)
-                        PDFdoc.Close();
                     
 
                     if (fs != null)
@@ -1022,13 +1022,13 @@ namespace AVL_Plus
                     if (writer != null)
                         writer.Close();
 
+                    if (Pdfdoc != null)
+                        Pdfdoc.Close();
+
 				   try {
 		            if (_PDFWriters != null)
 			            _PDFWriters.Close();
 				   } catch {}
-
-                    if (Pdfdoc != null)
-                        Pdfdoc.Close();
 
                     if (stream != null)
                         stream.Dispose();
@@ -1081,13 +1081,13 @@ namespace AVL_Plus
                         if (writer != null)
                             writer.Close();
 
+                        if (Pdfdoc != null)
+                            Pdfdoc.Close();
+						
 						try {
 						if ( _PDFWriters != null)
 							_PDFWriters.Close();
 						} catch{}
-						
-                        if (Pdfdoc != null)
-                            Pdfdoc.Close();
 
                         if (stream != null)
                             stream.Dispose();

@@ -57,10 +57,12 @@ namespace AVLPlus.Tests
             return Path.GetFullPath(p.ProcessName + p.Id + ".tmp");
         }
 
-        /// <summary>The cells' texts of a PDF file (shown strings of its pages), joined with "|". Asserts it is a real PDF first.</summary>
+        /// <summary>The cells' texts of a PDF file (shown strings of its pages), joined with "|". Asserts it is one real PDF first.</summary>
         public static string Pdf(string file)
         {
-            Assert.StartsWith("%PDF", File.ReadAllText(file, Encoding.ASCII));
+            string text = File.ReadAllText(file, Encoding.ASCII);
+            Assert.StartsWith("%PDF", text);
+            Assert.Single(Regex.Matches(text, "%%EOF").Cast<Match>());
             Assert.True(new FileInfo(file).Length > 1000);
             var reader = new iTextSharp.text.pdf.PdfReader(file);
             var cells = Enumerable.Range(1, reader.NumberOfPages).SelectMany(p =>

@@ -92,9 +92,12 @@ namespace AVLPlus.Tests
         }
 
         [Fact]
-        public void Basic_sync_asks_closes_the_windows_and_reads_mobiles_groups_and_drivers_again()
+        public void Basic_sync_asks_closes_the_windows_reads_mobiles_groups_and_drivers_again_and_keeps_the_remembered_login()
         {
             StandInService.NewWorkDir();
+            var saved = new cfg();
+            saved.setSaveUser("operador", true);
+            saved.setSavePass("oper123", true);
             frmMain main = App.Login(service, "operador", "oper123");
             Ui.Run(() => App.Call(main, "ShowSaveMobilesForm", null, EventArgs.Empty));
             foreach (string table in new[] { "mobiles", "mobile_groups", "drivers" }) main.mainDb.clearData(table);
@@ -107,6 +110,9 @@ namespace AVLPlus.Tests
             Assert.Equal(new[] { "M301", "M302", "M303" }, main.mainDb.getMobiles().Select(m => m.mId));
             Assert.Equal(new[] { "Reparto Centro", "Reparto Periferia" }, main.mainDb.getGroups().Select(g => g.gName));
             Assert.Equal("Julián Restrepo", main.mainDb.getDriver_name(523));
+            var next = new cfg();
+            Assert.Equal("operador", next.user);
+            Assert.Equal("oper123", next.pass);
             Ui.Run(() => main.Dispose());
         }
 

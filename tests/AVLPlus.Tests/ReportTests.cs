@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using AVL_Plus;
 using Xunit;
 
@@ -170,7 +171,7 @@ namespace AVLPlus.Tests
             Assert.Equal(48, all.Length);
             Assert.Equal(new[] { "1049", "M201", "Bus 201 - Oriente", "11", "Encendido", "Carrera 7 # 72-41, Bogotá", "2026-11-02 06:06:04", "2026-11-02 06:06:00" }, all[0].Take(8));
             Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", App.Pdf(Run(form, "runPDF_Click", "ev.pdf")));
-            string kml = File.ReadAllText(Run(form, "runKML_Click", "ev.kml", KmlAnswers));
+            string kml = XDocument.Load(Run(form, "runKML_Click", "ev.kml", KmlAnswers)).ToString();
             Assert.Equal(48, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<coordinates>-74.089, 4.659, 2550</coordinates>", kml);
 
@@ -250,7 +251,7 @@ namespace AVLPlus.Tests
             Assert.Equal(30, all.Length);
             Assert.Equal("7034\tM201\tBus 201 - Oriente\t1\tNivel muy alto\t3\tRevoluciones del motor (RPM)\t3650", string.Join("\t", all[3].Take(8)));
             Assert.Contains("|7060|M202|Bus 202 - Oriente|1|Nivel muy alto|2|Temperatura del motor|", App.Pdf(Run(form, "runPDF_Click", "can.pdf")));
-            string kml = File.ReadAllText(Run(form, "runKML_Click", "can.kml", KmlAnswers));
+            string kml = XDocument.Load(Run(form, "runKML_Click", "can.kml", KmlAnswers)).ToString();
             Assert.Equal(30, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
 
             CheckOnly(form, "Revoluciones del motor (RPM)");
@@ -338,21 +339,30 @@ namespace AVLPlus.Tests
         [InlineData(12, 5, "2026-11-02 02:02:00", 10)]
         public void Local_time_option_writes_the_times_in_the_local_zone_and_is_kept_in_the_ini(int type, int column, string first, int category)
         {
-            Environment.SetEnvironmentVariable("TZ", "America/Bogota");
-            TimeZoneInfo.ClearCachedData();
-            try
+            // the tests run at UTC-5 (TZ in test.runsettings)
+            var form = Open(Login("despacho", "desp123"), type, "M201");
+            Set(form, "chkboxTimeZone", true);
+            var rows = Rows(Run(form, "btnRunCSV_Click", "tz.csv", type == 1 ? (Action)OpenFileWindow : null));
+            Assert.Equal(first, rows[0][column]);
+            Assert.True(new cfg().localTimeZone[category]);
+        }
+
+        [Theory]
+        [InlineData(1, 15, "2026-11-02 06:08:00")]
+        [InlineData(2, 6, "2026-11-02 06:06:04")]
+        [InlineData(12, 5, "2026-11-02 07:02:00")]
+        public void UTC_run_asks_for_the_hours_chosen_though_the_computer_is_not_on_UTC(int type, int column, string first)
+        {
+            var form = Open(Login("despacho", "desp123"), type, "M201");
+            Set(form, "chkboxTimeZone", false);
+            Ui.Run(() =>
             {
-                var form = Open(Login("despacho", "desp123"), type, "M201");
-                Set(form, "chkboxTimeZone", true);
-                var rows = Rows(Run(form, "btnRunCSV_Click", "tz.csv", type == 1 ? (Action)OpenFileWindow : null));
-                Assert.Equal(first, rows[0][column]);
-                Assert.True(new cfg().localTimeZone[category]);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("TZ", null);
-                TimeZoneInfo.ClearCachedData();
-            }
+                Get<DateTimePicker>(form, "dtpFechaInicio").Value = From.AddHours(6);
+                Get<DateTimePicker>(form, "dtpFechaFinal").Value = From.AddHours(13).AddSeconds(-1);
+            });
+            var rows = Rows(Run(form, "btnRunCSV_Click", "utc.csv", type == 1 ? (Action)OpenFileWindow : null));
+            Assert.Equal(first, rows[0][column]);
+            Assert.All(rows, r => Assert.True(string.CompareOrdinal(r[column], "2026-11-02 12:59:59") <= 0, r[column]));
         }
 
         [Theory]
