@@ -452,12 +452,15 @@ namespace AVL_Plus
                         column[1] = colIncDef;
                     }
                 }
-                index = colsCfg[category].Length;
-                Array.Resize(ref colsCfg[category], index+1);
-                colsCfg[category][index] = new string[3];
-                colsCfg[category][index][Const_OriginalName] = originalName;
-                colsCfg[category][index][Const_AltName] = column[0];
-                colsCfg[category][index][Const_InclChecked] = column[1];
+                if (index == -1)
+                {
+                    index = colsCfg[category].Length;
+                    Array.Resize(ref colsCfg[category], index+1);
+                    colsCfg[category][index] = new string[3];
+                    colsCfg[category][index][Const_OriginalName] = originalName;
+                    colsCfg[category][index][Const_AltName] = column[0];
+                    colsCfg[category][index][Const_InclChecked] = column[1];
+                }
             }
             else if (index > -1)
             {
@@ -561,7 +564,7 @@ namespace AVL_Plus
             String strOut = "";
 
             strOut = @"<?xml version=""1.0"" encoding=""utf-8""?>";
-            strOut += @"<kml xmlns="" http://www.opengis.net/kml/2.2 "">";
+            strOut += @"<kml xmlns=""http://www.opengis.net/kml/2.2"">";
             strOut += @"<Document>";
             strOut += String.Format("<name>{0}</name>", name);
 

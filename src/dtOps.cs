@@ -33,7 +33,7 @@ namespace AVL_Plus
                             {
                                 //Verificar dia
                                 testInt = Int16.Parse(str_date.Substring(8, 2));
-                                if (testInt >= 1 && testInt <= 31)
+                                if (testInt >= 1 && testInt <= DateTime.DaysInMonth(Int16.Parse(str_date.Substring(0, 4)), Int16.Parse(str_date.Substring(5, 2))))
                                 {
                                     //Verificar hora
                                     testInt = Int16.Parse(str_date.Substring(11, 2));

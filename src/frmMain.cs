@@ -272,12 +272,14 @@ namespace AVL_Plus
                                         this.workAccount = this.mainDb.wService.avlUserProfileResp.up.AccountId.ToString();
 
                                     this.workFleet = (myFleetSelect.cmbFleet.SelectedIndex>0) ? ((suFleet)myFleetSelect.cmbFleet.SelectedItem).FleetId.ToString() : "";
+                                    myFleetSelect.Dispose();
                                 }
                                 else
                                 {
                                     exitLogin = true;
                                     myLogin.Dispose();
                                     this.Dispose();
+                                    return;
                                 }
                             }
                             else
@@ -316,6 +318,7 @@ namespace AVL_Plus
                     }
                     else
                     {
+                        login = true;
                         exitLogin = false;
                     }
                 }
@@ -324,9 +327,10 @@ namespace AVL_Plus
                     exitLogin = true;
                     myLogin.Dispose();
                     this.Dispose();
-
+                    return;
                 }
             } while (!exitLogin);
+            myLogin.Dispose();
 
             if ((mainDb.wService.matchUserProfile("P").boolValue || mainDb.wService.matchUserProfile("S").boolValue) && !String.IsNullOrEmpty(workAccount))
             {

@@ -117,6 +117,46 @@ namespace AVLPlus.Tests
         }
 
         [Fact]
+        public void Cancel_in_the_fleet_choice_of_a_sync_ends_the_program_without_syncing()
+        {
+            StandInService.NewWorkDir();
+            frmMain main = App.Login(service, "gerente", "gerente123", f => f.cmbFleet.SelectedIndex = 1);
+            main.mainDb.clearData("mobiles");
+            Ui.WhenMessage(DialogResult.Yes);
+            Ui.When<frmFleetSelect>(f => f.DialogResult = DialogResult.Cancel);
+            Ui.Run(() => App.Call(main, "toolStripBasicSync_Click", null, EventArgs.Empty));
+
+            Assert.True(main.IsDisposed);
+            Assert.Empty(main.mainDb.getMobiles());
+        }
+
+        [Fact]
+        public void A_sync_that_cannot_reach_the_service_shows_the_login_again()
+        {
+            StandInService.NewWorkDir();
+            frmMain main = App.Login(service, "operador", "oper123");
+            var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            main.mainDb.wsUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)closed.LocalEndpoint).Port + "/";
+            closed.Stop();
+            string shownUrl = null;
+            Ui.WhenMessage(DialogResult.Yes);
+            Ui.WhenMessage(DialogResult.OK);
+            Ui.When<frmLogin>(f =>
+            {
+                shownUrl = f.txtURL.Text;
+                f.txtURL.Text = service.Url;
+                f.DialogResult = DialogResult.OK;
+            });
+            Ui.Run(() => App.Call(main, "toolStripBasicSync_Click", null, EventArgs.Empty));
+
+            Assert.Equal(main.mainDb.wsUrl, service.Url);
+            Assert.NotEqual(service.Url, shownUrl);
+            Assert.Equal(new[] { "M301", "M302", "M303" }, main.mainDb.getMobiles().Select(m => m.mId));
+            Ui.Run(() => main.Dispose());
+        }
+
+        [Fact]
         public void Close_session_closes_the_windows_and_logs_in_again()
         {
             StandInService.NewWorkDir();

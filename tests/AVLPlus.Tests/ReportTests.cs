@@ -171,7 +171,9 @@ namespace AVLPlus.Tests
             Assert.Equal(48, all.Length);
             Assert.Equal(new[] { "1049", "M201", "Bus 201 - Oriente", "11", "Encendido", "Carrera 7 # 72-41, Bogotá", "2026-11-02 06:06:04", "2026-11-02 06:06:00" }, all[0].Take(8));
             Assert.Contains("|1096|M202|Bus 202 - Oriente|3|Apagado|", App.Pdf(Run(form, "runPDF_Click", "ev.pdf")));
-            string kml = XDocument.Load(Run(form, "runKML_Click", "ev.kml", KmlAnswers)).ToString();
+            var doc = XDocument.Load(Run(form, "runKML_Click", "ev.kml", KmlAnswers));
+            Assert.Equal("http://www.opengis.net/kml/2.2", doc.Root.Name.NamespaceName);
+            string kml = doc.ToString();
             Assert.Equal(48, kml.Split(new[] { "<Placemark>" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("<coordinates>-74.089, 4.659, 2550</coordinates>", kml);
 
