@@ -23,9 +23,9 @@ namespace AVL_Plus
 			DateTime fechaFinal;
 			DateTime dateTime;
 			string text = "";
-			if (this.chklistEvents.SelectedItems.Count == 1)
+			if (this.chklistEvents.CheckedItems.Count == 1)
 			{
-				text = ((counter)this.chklistEvents.SelectedItem).description.ToLower();
+				text = ((counter)this.chklistEvents.CheckedItems[0]).description.ToLower();
 				text = text.Replace(" ", "_");
 				text = text.Replace("á", "a");
 				text = text.Replace("é", "e");
@@ -117,7 +117,10 @@ namespace AVL_Plus
 					return;
 				}
 			}
-			fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+			if (fileFormat != 2)
+			{
+				fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write);
+			}
 			try
 			{
 				switch (fileFormat)
@@ -196,6 +199,14 @@ namespace AVL_Plus
 				MessageBox.Show("Error al crear el archivo.\r\n" + ex2.Message);
 				this.logAdd("Error al crear el archivo.\r\n");
 				this.logAdd("Cancelado");
+				if (oleDbConnection != null)
+				{
+					oleDbConnection.Close();
+				}
+				if (fileStream != null)
+				{
+					fileStream.Dispose();
+				}
 				this.WorkSatateForm(false);
 				return;
 			}
@@ -503,7 +514,7 @@ namespace AVL_Plus
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].mId.ToString(), font));
 								pdfPTable2.AddCell(new Phrase(suMobile.mDescription.ToString(), font));
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].counterId.ToString(), font));
-								pdfPTable2.AddCell(new Phrase(counterHistory[j].description.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(Convert.ToString(counterHistory[j].description), font));
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].value.ToString(), font));
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].unit.ToString(), font));
 								pdfPTable2.AddCell(new Phrase(text6.ToString(), font));

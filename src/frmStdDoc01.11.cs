@@ -111,8 +111,9 @@ namespace AVL_Plus
                 }
             }
 
-            // Se crea el archivo.
-            fs = new FileStream(fN, FileMode.OpenOrCreate, FileAccess.Write);
+            // Se crea el archivo (el MDB lo crea el catálogo).
+            if (fileFormat != 2)
+                fs = new FileStream(fN, FileMode.OpenOrCreate, FileAccess.Write);
 
             try
             {
@@ -216,6 +217,8 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + eee.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (accessConexion != null) accessConexion.Close();
+                if (fs != null) fs.Dispose();
                 WorkSatateForm(false);
                 return;
             }
@@ -469,9 +472,9 @@ namespace AVL_Plus
                                     table.AddCell(new Phrase(mDriversLog[i2].mId.ToString(), font));
                                     table.AddCell(new Phrase(myMobile.mDescription.ToString(), font));
                                     table.AddCell(new Phrase(mDriversLog[i2].dr_Id.ToString(), font));
-                                    table.AddCell(new Phrase(mDriversLog[i2].drl_name.ToString(), font));
-                                    table.AddCell(new Phrase(mDriversLog[i2].drl_assign.ToString(), font));
-                                    table.AddCell(new Phrase(mDriversLog[i2].drl_user.ToString(), font));
+                                    table.AddCell(new Phrase(Convert.ToString(mDriversLog[i2].drl_name), font));
+                                    table.AddCell(new Phrase(Convert.ToString(mDriversLog[i2].drl_assign), font));
+                                    table.AddCell(new Phrase(Convert.ToString(mDriversLog[i2].drl_user), font));
                                     table.AddCell(new Phrase(strDatetime.ToString(), font));
                                     document.Add(table);
                                     break;

@@ -284,7 +284,9 @@ namespace AVL_Plus
                     return;
                 }
             }
-            FileStream fs = new FileStream(fileToSave, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fs = null;
+            if (fileFormat != 2)
+                fs = new FileStream(fileToSave, FileMode.OpenOrCreate, FileAccess.Write);
             try
             {
                 switch (fileFormat)
@@ -391,6 +393,8 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + ex.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (MyConnection != null) MyConnection.Close();
+                if (fs != null) fs.Dispose();
                 WorkSatateForm(false);
                 return;
             }
@@ -681,8 +685,8 @@ namespace AVL_Plus
                                     myTable.AddCell(new Phrase(myEventHistory[j].mId.ToString(), myFont));
                                     myTable.AddCell(new Phrase(mMobile.mDescription.ToString(), myFont));
                                     myTable.AddCell(new Phrase(myEventHistory[j].eventID.ToString(), myFont));
-                                    myTable.AddCell(new Phrase(myEventHistory[j].eventDescription.ToString(), myFont));
-                                    myTable.AddCell(new Phrase(myEventHistory[j].address.ToString(), myFont));
+                                    myTable.AddCell(new Phrase(Convert.ToString(myEventHistory[j].eventDescription), myFont));
+                                    myTable.AddCell(new Phrase(Convert.ToString(myEventHistory[j].address), myFont));
                                     myTable.AddCell(new Phrase(system_datetime.ToString(), myFont));
                                     myTable.AddCell(new Phrase(gps_datetime.ToString(), myFont));
                                     myTable.AddCell(new Phrase(myEventHistory[j].latitude.ToString(), myFont));

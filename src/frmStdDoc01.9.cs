@@ -96,7 +96,8 @@ namespace AVL_Plus
                     return;
                 }
             }
-            fs = new FileStream(fileSelected, FileMode.OpenOrCreate, FileAccess.Write);
+            if (fileFormat != 2)
+                fs = new FileStream(fileSelected, FileMode.OpenOrCreate, FileAccess.Write);
 
             try
             {
@@ -166,6 +167,8 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + ex.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (conn != null) conn.Close();
+                if (fs != null) fs.Dispose();
                 WorkSatateForm(false);
                 return;
             }
@@ -355,7 +358,7 @@ namespace AVL_Plus
                                     pdfCells.AddCell(new Phrase(_alert[i].mId.ToString(), fontHeader));
                                     pdfCells.AddCell(new Phrase(mV.mDescription.ToString(), fontHeader));
                                     pdfCells.AddCell(new Phrase(_alert[i].aType.ToString(), fontHeader));
-                                    pdfCells.AddCell(new Phrase(_alert[i].aDescription.ToString(), fontHeader));
+                                    pdfCells.AddCell(new Phrase(Convert.ToString(_alert[i].aDescription), fontHeader));
                                     pdfCells.AddCell(new Phrase(aAlert_GMT.ToString(), fontHeader));
                                     pdfCells.AddCell(new Phrase(_alert[i].aDeleted.ToString(), fontHeader));
                                     pdfCells.AddCell(new Phrase(aDeleted_GMT.ToString(), fontHeader));
