@@ -156,8 +156,10 @@ namespace AVL_Plus
                         }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -341,8 +343,10 @@ namespace AVL_Plus
                         }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -473,8 +477,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -578,8 +584,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -804,8 +812,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);

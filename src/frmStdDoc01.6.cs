@@ -110,8 +110,10 @@ namespace AVL_Plus
 
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
 
                     }
@@ -238,8 +240,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
 
                     }
@@ -386,8 +390,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
 
                     }
@@ -492,8 +498,8 @@ namespace AVL_Plus
 
 
                                     string singlePlacemark = "";
-                                    singlePlacemark = string.Format("<Placemark><visibility>0</visibility><name>{0} ({1})</name><styleUrl>#{0} ({1})</styleUrl>"
-                                        , vDescription, vIndex);
+                                    singlePlacemark = string.Format("<Placemark><visibility>0</visibility><name>{0} ({1})</name><styleUrl>#{0} ({2})</styleUrl>"
+                                        , vDescription, vIndex, (vDescription == " desconocido ") ? " " : vIndex);
                                     singlePlacemark += string.Format("<description>Event description:{0}<br/>RegId:{1}<br/>Value:{2}<br/>Address:{3}<br/>SystemDateTime:{4}       GPSDateTime:{5}<br/>vIndex:{6}<br/>vDescription:{7}<br/>slope:{8}<br/>Altitude:{9}<br/>Speed:{10}<br/>Precision:{11}<br/>Heading:{12}<br/>Age:{13}</description>"
                                         , myParent.kml_filter(eventType), m_history[j].regId, m_history[j].vValue, myParent.kml_filter(m_history[j].address), myParent.kml_filter(myGPStoLocalStr), myParent.kml_filter(my_systemToLocalStr), vIndex, vDescription, m_history[j].slope, m_history[j].altitude, m_history[j].speed, m_history[j].precision, m_history[j].heading, m_history[j].age);
                                     singlePlacemark += string.Format("<Point><coordinates>{0}, {1}, {2}</coordinates></Point></Placemark>",
@@ -530,8 +536,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
 
                     }
@@ -707,8 +715,10 @@ namespace AVL_Plus
 
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
 
                     }

@@ -114,8 +114,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 
@@ -238,8 +240,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 
@@ -365,8 +369,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 
@@ -473,7 +479,7 @@ namespace AVL_Plus
                                     else
                                         closeDateTime = mHist[j].close_datetime;
 
-                                    int numStatLogs = (mHist[j].statusLog != null) ? mHist[j].statusLog.Count() : 1;
+                                    int numStatLogs = (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0) ? mHist[j].statusLog.Count() : 1;
 
                                     for (int k = 0; k < numStatLogs; k++){
                                         Application.DoEvents();
@@ -512,7 +518,7 @@ namespace AVL_Plus
                                             mHist[j].driver.ToString() + line_sep +
                                             myParent.csv_filter(myDb.getDriver_name(mHist[j].driver)) + line_sep;
 
-                                        if (mHist[j].statusLog != null)
+                                        if (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0)
                                         {
                                             String logRegDateTime2;
                                             if (chboxTimeZone && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
@@ -540,8 +546,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 
@@ -646,7 +654,7 @@ namespace AVL_Plus
                                     else
                                         closeDateTime = mHist[j].close_datetime;
 
-                                    int numStatLogs = (mHist[j].statusLog != null) ? mHist[j].statusLog.Count() : 1;
+                                    int numStatLogs = (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0) ? mHist[j].statusLog.Count() : 1;
 
                                     for (int k = 0; k < numStatLogs; k++)
                                     {
@@ -688,7 +696,7 @@ namespace AVL_Plus
                                         PdfTable.AddCell(new Phrase(mHist[j].driver.ToString(), htmlFont));
                                         PdfTable.AddCell(new Phrase(myDb.getDriver_name(mHist[j].driver), htmlFont));
 
-                                        if (mHist[j].statusLog != null)
+                                        if (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0)
                                         {
                                             String logRegDateTime2;
                                             if (chboxTimeZone && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
@@ -706,6 +714,7 @@ namespace AVL_Plus
                                             PdfTable.AddCell(new Phrase(mHist[j].statusLog[k].user.ToString(), htmlFont));
                                             PdfTable.AddCell(new Phrase(mHist[j].statusLog[k].comments.ToString(), htmlFont));
                                         }
+                                        PdfTable.CompleteRow();
                                         PDFdoc.Add(PdfTable);
                                         fRecs++;
                                         rCount++;
@@ -716,8 +725,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 

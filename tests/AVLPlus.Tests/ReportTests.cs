@@ -271,6 +271,28 @@ namespace AVLPlus.Tests
             Assert.Contains("|8025|M201|Bus 201 - Oriente|operador|2026-11-02 05:52:00|1", App.Pdf(Run(form, "runPDF_Click", "st.pdf")));
         }
 
+        /// <summary>Points the window's service at a closed port of 127.0.0.1, as when the network is down.</summary>
+        static void NetworkDown(Form form)
+        {
+            Get<dbPlus>(form, "myDb").wService.url = "http://127.0.0.1:1/";
+        }
+
+        /// <summary>The service's "¿Desea seguir intentando?" answered with Cancel, then the report's error with OK.</summary>
+        static void FailureAnswers()
+        {
+            Ui.WhenMessage(DialogResult.Cancel);
+            Ui.WhenMessage(DialogResult.OK);
+        }
+
+        [Fact]
+        public void Status_history_PDF_shows_and_logs_a_service_failure()
+        {
+            var form = Open(Login("despacho", "desp123"), 10, "M201");
+            NetworkDown(form);
+            Run(form, "runPDF_Click", "st.pdf", FailureAnswers);
+            Assert.Contains("Error al obtener el historial.", Log(form));
+        }
+
         // Job 15
         [Fact]
         public void Service_history_writes_CSV_and_PDF()
@@ -281,6 +303,24 @@ namespace AVLPlus.Tests
             Assert.Equal(new[] { "9007", "0", "operador", "M201", "Bus 201 - Oriente", "", "7002" }, rows[0].Take(7));
             Assert.Equal(new[] { "511", "Jorge Ramírez", "9523", "2026-11-02 09:12:00", "0", "operador", "Servicio registrado" }, rows[0].Skip(21));
             Assert.Contains("|9007|0|operador|M201|Bus 201 - Oriente|", App.Pdf(Run(form, "runPDF_Click", "sv.pdf")));
+        }
+
+        [Fact]
+        public void Service_history_writes_a_service_with_no_status_log_to_CSV_and_PDF()
+        {
+            var form = Open(Login("despacho", "desp123"), 11, "M203");
+            var rows = Rows(Run(form, "btnRunCSV_Click", "sv.csv"));
+            Assert.Equal(new[] { "9019", "0", "operador", "M203", "Bus 203 - Occidente" }, Assert.Single(rows).Take(5));
+            Assert.Contains("|9019|0|operador|M203|Bus 203 - Occidente|", App.Pdf(Run(form, "runPDF_Click", "sv.pdf")));
+        }
+
+        [Fact]
+        public void Service_history_CSV_shows_and_logs_a_service_failure()
+        {
+            var form = Open(Login("despacho", "desp123"), 11, "M201");
+            NetworkDown(form);
+            Run(form, "btnRunCSV_Click", "sv.csv", FailureAnswers);
+            Assert.Contains("Error al obtener el historial.", Log(form));
         }
 
         // Job 16
