@@ -262,7 +262,7 @@ namespace AVL_Plus
                 }
                 DateTime final = finalDate;
                 if (((historyBase)history).fileSplitting == FILE_SPLITTING.byMonth)
-                    final = bufferingDate.AddMonths(1).AddSeconds(-1);
+                    final = new DateTime(bufferingDate.Year, bufferingDate.Month, 1).AddMonths(1).AddSeconds(-1);
                 else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byDay)
                     final = bufferingDate.AddDays(1).AddSeconds(-1);
                 DateTime initial = initialDate > bufferingDate ? initialDate : bufferingDate;
@@ -313,8 +313,11 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener los móviles de la flota.\r\n" + ex.Message);
+                        logAdd("Error al obtener los móviles de la flota.\r\n");
+                        ((historyBase)history).mobiles = null;
                         Application.DoEvents();
                         if (this.myParent.stop)
                         {
@@ -494,7 +497,7 @@ namespace AVL_Plus
                 if (historyFileStream != null) historyFileStream.Dispose();
 
                 if (((historyBase)history).fileSplitting == FILE_SPLITTING.byMonth)
-                    bufferingDate = bufferingDate.AddMonths(1);
+                    bufferingDate = new DateTime(bufferingDate.Year, bufferingDate.Month, 1).AddMonths(1);
                 else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byDay)
                     bufferingDate = bufferingDate.AddDays(1);
 
@@ -515,6 +518,7 @@ namespace AVL_Plus
                 f.fileNameStat = fleetStatFileName;
                 f.btnOpenSummaryFile.Enabled = this.chkboxStatSummary.Checked;
                 f.ShowDialog(this);
+                f.Dispose();
             }
             else
             {

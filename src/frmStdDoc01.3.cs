@@ -555,7 +555,7 @@ namespace AVL_Plus
                                 double pct_percent = 0;
                                 try
                                 {
-                                    pct_percent = Convert.ToInt32(Statlines[j][k]) / Adherraciones *100;
+                                    if (Adherraciones > 0) pct_percent = Convert.ToInt32(Statlines[j][k]) / Adherraciones *100;
                                 }
                                 catch
                                 {
@@ -575,9 +575,9 @@ namespace AVL_Plus
                                     {
                                         Adherraciones = (myDb.getItPoints_Count(Convert.ToInt32(Statlines[j][k])) - 1) *Convert.ToInt32(Statlines[j][4]);
                                     }
-                                    catch
+                                    catch (Exception exc)
                                     {
-
+                                        logAdd("Error al obtener los puntos de la ruta.\r\n" + exc.Message + "\r\n");
                                     }
                                     break;
                                 
@@ -604,6 +604,7 @@ namespace AVL_Plus
                 DiagBox.fileNameStat = _fileNameStat;
 
                 DiagBox.ShowDialog(this);
+                DiagBox.Dispose();
 
                 WorkSatateForm(false);
             }
@@ -865,8 +866,10 @@ namespace AVL_Plus
 
                             myItHistory = null;
                         }
-                    } catch
+                    } catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
 

@@ -123,7 +123,7 @@ namespace AVL_Plus
                                                        DELIMITER + sue[counter].age.ToString() +
                                                        DELIMITER + sue[counter].limit_exceeded.ToString() +
                                                        DELIMITER + sue[counter].driver_id.ToString() +
-                                                       DELIMITER + sue[counter].driver_name +
+                                                       DELIMITER + myParent.csv_filter(sue[counter].driver_name) +
                                                        DELIMITER + sue[counter].road_over_speed.ToString();
 
                                     _StreamWriter.WriteLine(lineArray);
@@ -134,8 +134,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     
@@ -268,8 +270,10 @@ namespace AVL_Plus
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     
@@ -397,7 +401,7 @@ namespace AVL_Plus
                                                                         myParent.kml_filter(sue[counter].longitude.ToString().Replace(',', '.')),
                                                                         myParent.kml_filter(sue[counter].latitude.ToString().Replace(',', '.')),
                                                                         sue[counter].altitude,
-                                                                        sue[counter].driver_name,
+                                                                        myParent.kml_filter(sue[counter].driver_name),
                                                                         sue[counter].driver_id,
                                                                         sue[counter].road_over_speed
                                                                         );
@@ -423,8 +427,10 @@ namespace AVL_Plus
                                             }
                                         }
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                                        logAdd("Error al obtener el historial.\r\n");
                                         myParent.stop = true;
                                     }
 
@@ -498,8 +504,8 @@ namespace AVL_Plus
 
                                     var newColor = Color.FromArgb(R, G, B);
 
-                                    kml_mobile += String.Format("<Folder><name>{0}</name><visibility>0</visibility>", pair.Key);
-                                    kml_mobile += String.Format(@"<Style id=""{0}""><IconStyle>", pair.Key);
+                                    kml_mobile += String.Format("<Folder><name>{0}</name><visibility>0</visibility>", myParent.kml_filter(pair.Key));
+                                    kml_mobile += String.Format(@"<Style id=""{0}""><IconStyle>", myParent.kml_filter(pair.Key));
                                     kml_mobile += String.Format(@"<color>FF{0}{1}{2}</color>", newColor.B.ToString("X2"), newColor.G.ToString("X2"), newColor.R.ToString("X2"));
                                     kml_mobile += String.Format(@"<colorMode>normal</colorMode></IconStyle></Style>");
 
@@ -612,8 +618,10 @@ namespace AVL_Plus
                             sue = null;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     
@@ -719,8 +727,10 @@ namespace AVL_Plus
                             sue = null;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                         myParent.stop = true;
                     }
                     

@@ -243,7 +243,7 @@ namespace AVL_Plus {
 
         private void chklistMoviles_ItemCheck(object sender, ItemCheckEventArgs e) {
             if (!chklistMovilesUpdating) {
-                chkboxTodosUpdating = false;
+                chkboxTodosUpdating = true;
                 int cantChequeados = 0;
                 if (e.NewValue == CheckState.Checked) {
                     cantChequeados = chklistMovilesOrFleets.CheckedItems.Count + 1;
@@ -423,9 +423,12 @@ namespace AVL_Plus {
                     runHistory(svH);
                     break;
                 case 12:
-                    quick_msgHistory qmH = new quick_msgHistory();
-                    qmH.fileFormat = FILE_FORMATS.pdf;
-                    runHistory(qmH);
+                    if (myParent.multiFleetMode) {
+                        quick_msgHistory qmH = new quick_msgHistory();
+                        qmH.fileFormat = FILE_FORMATS.pdf;
+                        runHistory(qmH);
+                    } else
+                        runQuickMsgHistory(3);
                     break;
             }
         }
