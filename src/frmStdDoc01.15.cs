@@ -224,12 +224,12 @@ namespace AVL_Plus
                             conP = null;
                             break;
                         case 3:
+                            if (document != null) document.Close();
                             try
                             {
                                 if (writer != null) writer.Close();
                             }
                             catch { }
-                            if (document != null) document.Close();
                             if (fstream != null) fstream.Dispose();
                             break;
                     }
@@ -295,12 +295,12 @@ namespace AVL_Plus
                             conP = null;
                             break;
                         case 3:
+                            if (document != null) document.Close();
                             try
                             {
                                 if (writer != null) writer.Close();
                             }
                             catch { }
-                            if (document != null) document.Close();
                             if (fstream != null) fstream.Dispose();
                             break;
                     }
@@ -340,12 +340,12 @@ namespace AVL_Plus
                                             conP = null;
                                             break;
                                         case 3:
+                                            if (document != null) document.Close();
                                             try
                                             {
                                                 if (writer != null) writer.Close();
                                             }
                                             catch { }
-                                            if (document != null) document.Close();
                                             if (fstream != null) fstream.Dispose();
                                             break;
                                     }
@@ -507,12 +507,12 @@ namespace AVL_Plus
 
                     break;
                 case 3://PDF
+                    if (document != null) document.Close();
                     try
                     {
                         if (writer != null) writer.Close();
                     }
                     catch { }
-                    if (document != null) document.Close();
                     if (fstream != null) fstream.Dispose();
                     break;
             }

@@ -182,6 +182,39 @@ namespace AVLPlus.Tests
             Assert.Contains("No compatible con el tipo de evento \"Apertura de puerta\"", Log(form));
         }
 
+        [Fact]
+        public void Multi_fleet_event_history_skips_and_reports_a_fleet_whose_mobiles_can_not_be_read()
+        {
+            var form = Open(Login("gerente", "gerente123", 0), 2, "11", "12");
+            Ui.Run(() => Get<RadioButton>(form, "rbNoSplit").Checked = true);
+            var service = Get<dbPlus>(form, "myDb").wService;
+            var log = Get<TextBox>(form, "txtLog");
+            int step = 0;
+            // the service refuses the login while the mobiles of the second fleet are asked for, then takes it again
+            EventHandler refuse = (s, e) =>
+            {
+                if (step == 0 && log.Text.Contains("M103")) { step = 1; service.pass = "otra"; }
+                else if (step == 1) { step = 2; service.pass = "gerente123"; }
+            };
+            Ui.Run(() => log.TextChanged += refuse);
+
+            // "¿Desea seguir intentando?" Cancel, the error OK, the closing question No
+            string evPath = Run(form, "btnRunCSV_Click", "ev.csv", () =>
+            {
+                Ui.WhenMessage(DialogResult.Cancel);
+                Ui.WhenMessage(DialogResult.OK);
+                Ui.WhenMessage(DialogResult.No);
+            });
+            Ui.Run(() => log.TextChanged -= refuse);
+            string text = Log(form);
+            var rows = Rows(evPath);
+            Assert.NotEmpty(rows);
+            Assert.Equal(rows.Length, rows.Select(r => r[0]).Distinct().Count());
+            Assert.All(rows, r => Assert.Equal("11", r[3]));
+            Assert.DoesNotContain("Buses intermunicipales (", text);
+            Assert.Contains("Error al obtener los móviles de la flota.", text);
+        }
+
         // Job 9
         [Fact]
         public void Alert_history_writes_CSV_and_PDF()
@@ -303,6 +336,14 @@ namespace AVLPlus.Tests
             Assert.StartsWith("9928\tM202\tBus 202 - Oriente\t512\tDiego Torres\t", File.ReadLines(path).First());
         }
 
+        [Fact]
+        public void Status_message_history_of_one_fleet_writes_its_PDF_with_the_one_fleet_routine_as_its_CSV()
+        {
+            var form = Open(Login("despacho", "desp123"), 12, "M201", "M202");
+            Assert.StartsWith("regId|mId|mDescription|mDriverId|mDriver|mDateRec|mDateResp|mServiceId|mMessage|mStatus|9919|M201|Bus 201 - Oriente|511|Jorge Ramírez|",
+                App.Pdf(Run(form, "runPDF_Click", "qm.pdf")));
+        }
+
         // Job 19
         [Theory]
         [InlineData(1)]
@@ -379,6 +420,21 @@ namespace AVLPlus.Tests
             Assert.Equal(files, string.Join(" ", splitFiles.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));
             Assert.Contains(splitFiles.SelectMany(Rows), r => r.Take(7).SequenceEqual(new[] { "M101", "Bus 101 - Ruta Norte", "11", "Buses urbanos", "301", "Norte - ida", "6001" }));
             Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void Multi_fleet_history_split_by_month_from_the_middle_of_a_month_keeps_each_record_in_its_month_file()
+        {
+            var form = Open(Login("gerente", "gerente123", 0), 1, "11", "12");
+            Ui.Run(() =>
+            {
+                Get<RadioButton>(form, "rbSplitByMonth").Checked = true;
+                Get<DateTimePicker>(form, "dtpFechaInicio").Value = new DateTime(2026, 10, 15);
+            });
+            Run(form, "btnRunCSV_Click", "it.csv");
+
+            string[] splitFiles = Directory.GetFiles(dir, "it*.csv").OrderBy(f => f).ToArray();
+            Assert.Equal("_2026-10:0 _2026-11:50", string.Join(" ", splitFiles.Select(f => Path.GetFileNameWithoutExtension(f).Substring(2) + ":" + Rows(f).Length)));
         }
 
         [Theory]
