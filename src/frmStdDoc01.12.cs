@@ -90,7 +90,8 @@ namespace AVL_Plus
                         return;
                     }
                 }
-                stream = new FileStream(fileRoute_doc, FileMode.OpenOrCreate, FileAccess.Write);
+                if (fileFormat != 2)
+                    stream = new FileStream(fileRoute_doc, FileMode.OpenOrCreate, FileAccess.Write);
                 try
                 {
                     switch (fileFormat)
@@ -108,6 +109,7 @@ namespace AVL_Plus
                                     MessageBox.Show("Error al iniciar archivo de totales.\r\n\r\n" + err.Message);
                                     logAdd("Error al iniciar la estadística.\r\n");
                                     logAdd("Listo (Cancelado por error).\r\n");
+                                    stream.Dispose();
                                     WorkSatateForm(false);
                                     return;
                                 }
@@ -175,6 +177,8 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + err.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
+                    if (stream != null) stream.Dispose();
+                    if (myConn != null) myConn.Close();
                     WorkSatateForm(false);
                     return;
                 }
@@ -402,15 +406,15 @@ namespace AVL_Plus
                                         table.WidthPercentage = 100;
                                         table.AddCell(new Phrase(passengerLog[ndx].regId.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].mId.ToString(), fontPDF));
-                                        table.AddCell(new Phrase(mobile.mDescription.ToString(), fontPDF));
+                                        table.AddCell(new Phrase(mobile.mDescription ?? "", fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_station.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_total.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_doorId.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_ingresos.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_salidas.ToString(), fontPDF));
                                         table.AddCell(new Phrase(passengerLog[ndx].p_bloqueos.ToString(), fontPDF));
-                                        table.AddCell(new Phrase(gps_UTC.ToString(), fontPDF));
-                                        table.AddCell(new Phrase(system_UTC.ToString(), fontPDF));
+                                        table.AddCell(new Phrase(gps_UTC ?? "", fontPDF));
+                                        table.AddCell(new Phrase(system_UTC ?? "", fontPDF));
                                         document.Add(table);
                                         break;
                                 }
@@ -458,6 +462,8 @@ namespace AVL_Plus
                                     MessageBox.Show("Error al registrar los totales.\r\nConsulte a su proveedor de servicio AVL.");
                                     logAdd("Error al registrar la estadística.\r\n");
                                     logAdd("Listo (Cancelado por error).\r\n");
+                                    if (stream != null) stream.Dispose();
+                                    if (myConn != null) myConn.Close();
                                     WorkSatateForm(false);
                                     return;
                                 }
@@ -476,6 +482,8 @@ namespace AVL_Plus
                                 MessageBox.Show("Error al registrar los totales.\r\nConsulte a su proveedor de servicio AVL.");
                                 logAdd("Error al registrar la estadística.\r\n");
                                 logAdd("Listo (Cancelado por error).\r\n");
+                                if (stream != null) stream.Dispose();
+                                if (myConn != null) myConn.Close();
                                 WorkSatateForm(false);
                                 return;
                             }
@@ -533,7 +541,7 @@ namespace AVL_Plus
                             }
                             buffer_itStat.Close();
                             stream_itStat.Dispose();
-                            myDb.itStatDelete();
+                            myDb.passengerStatDelete();
                         }
                         break;
                     case 2:
@@ -572,7 +580,7 @@ namespace AVL_Plus
 
                     frmParent.fileName = fileRoute_doc;
                     frmParent.fileNameStat = fileRoute_itStat;
-                    frmParent.btnOpenSummaryFile.Enabled = sumControl;
+                    frmParent.btnOpenSummaryFile.Enabled = sumControl && fileFormat == 1;
                     frmParent.ShowDialog(this);
                 }
                 else

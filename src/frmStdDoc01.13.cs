@@ -120,7 +120,8 @@ namespace AVL_Plus
                 }
             }
 
-            fs = new FileStream(myFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+            if (fileFormat != 2)
+                fs = new FileStream(myFilePath, FileMode.OpenOrCreate, FileAccess.Write);
 
             // Control de errores a la hora de crear el archivo
             try
@@ -209,6 +210,10 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + ex.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (fs != null)
+                    fs.Dispose();
+                if (AdoAccessConnection != null)
+                    AdoAccessConnection.Close();
                 WorkSatateForm(false);
                 return;
             }
@@ -527,7 +532,7 @@ namespace AVL_Plus
 
                                         rowTable.AddCell(new Phrase(sample_cel[k].regId.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].mId.ToString(), PDF_TableFont));
-                                        rowTable.AddCell(new Phrase(itemx.mDescription.ToString(), PDF_TableFont));
+                                        rowTable.AddCell(new Phrase(itemx.mDescription ?? "", PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].eventID.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(evtIDTranslation.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].vIndex.ToString(), PDF_TableFont));
@@ -535,8 +540,8 @@ namespace AVL_Plus
                                         rowTable.AddCell(new Phrase(sample_cel[k].vValue.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].slope.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].address.ToString(), PDF_TableFont));
-                                        rowTable.AddCell(new Phrase(gps_GMT.ToString(), PDF_TableFont));
-                                        rowTable.AddCell(new Phrase(system_GMT.ToString(), PDF_TableFont));
+                                        rowTable.AddCell(new Phrase(gps_GMT ?? "", PDF_TableFont));
+                                        rowTable.AddCell(new Phrase(system_GMT ?? "", PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].latitude.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].longitude.ToString(), PDF_TableFont));
                                         rowTable.AddCell(new Phrase(sample_cel[k].speed.ToString(), PDF_TableFont));

@@ -108,7 +108,8 @@ namespace AVL_Plus
                 }
             }
 
-            mstream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
+            if (fileFormat != 2)
+                mstream = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
 
 
             try
@@ -198,6 +199,10 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + e.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (mstream != null)
+                    mstream.Dispose();
+                if (accessConnection != null)
+                    accessConnection.Close();
                 WorkSatateForm(false);
                 return;
             }
@@ -459,9 +464,9 @@ namespace AVL_Plus
 
                                             table.AddCell(new Phrase(thisLog[d].regId.ToString(), headerFont));
                                             table.AddCell(new Phrase(thisLog[d].mId.ToString(), headerFont));
-                                            table.AddCell(new Phrase(mobileID.mDescription.ToString(), headerFont));
+                                            table.AddCell(new Phrase(mobileID.mDescription ?? "", headerFont));
                                             table.AddCell(new Phrase(thisLog[d].user.ToString(), headerFont));
-                                            table.AddCell(new Phrase(datetime_to_file.ToString(), headerFont));
+                                            table.AddCell(new Phrase(datetime_to_file ?? "", headerFont));
                                             
                                             table.AddCell(new Phrase(thisLog[d].status.ToString(), headerFont));
                                             doc.Add(table);
@@ -475,8 +480,10 @@ namespace AVL_Plus
                             thisLog = null;
                         }
                     }
-                    catch
+                    catch (Exception e)
                     {
+                        MessageBox.Show("Error al obtener el historial.\r\n" + e.Message);
+                        logAdd("Error al obtener el historial.\r\n");
                     }
 
                     #endregion el ciclo interno

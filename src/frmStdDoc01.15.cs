@@ -96,7 +96,8 @@ namespace AVL_Plus
                     return;
                 }
             }
-            fstream = new FileStream(fullPath, FileMode.OpenOrCreate, FileAccess.Write);
+            if (fileFormat != 2)
+                fstream = new FileStream(fullPath, FileMode.OpenOrCreate, FileAccess.Write);
 
             try
             {
@@ -196,6 +197,8 @@ namespace AVL_Plus
                 MessageBox.Show("Error al crear el archivo.\r\n" + e.Message);
                 logAdd("Error al crear el archivo.\r\n");
                 logAdd("Cancelado");
+                if (fstream != null) fstream.Dispose();
+                if (conP != null) conP.Close();
                 WorkSatateForm(false);
                 return;
             }
@@ -449,13 +452,13 @@ namespace AVL_Plus
 
                                             table.AddCell(new iTextSharp.text.Phrase(eventsL[y].Id.ToString(), pFont));
                                             table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mId.ToString(), pFont));
-                                            table.AddCell(new iTextSharp.text.Phrase(chkbData.mDescription.ToString(), pFont));
+                                            table.AddCell(new iTextSharp.text.Phrase(chkbData.mDescription ?? "", pFont));
                                             table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mDriverId.ToString(), pFont));
                                             table.AddCell(new iTextSharp.text.Phrase(driverName.ToString(), pFont));
-                                            table.AddCell(new iTextSharp.text.Phrase(recDateStr.ToString(), pFont));
-                                            table.AddCell(new iTextSharp.text.Phrase(respDateStr.ToString(), pFont));
+                                            table.AddCell(new iTextSharp.text.Phrase(recDateStr ?? "", pFont));
+                                            table.AddCell(new iTextSharp.text.Phrase(respDateStr ?? "", pFont));
                                             table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mServiceId.ToString(), pFont));
-                                            table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mMessage.ToString(), pFont));
+                                            table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mMessage ?? "", pFont));
                                             table.AddCell(new iTextSharp.text.Phrase(eventsL[y].mStatus.ToString(), pFont));
 
                                             document.Add(table);
