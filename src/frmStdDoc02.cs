@@ -253,8 +253,11 @@ namespace AVL_Plus
     				mbList = MobileList;
     			}
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
+                logAdd("Error al obtener los móviles.\r\n");
+                myParent.stop = true;
                 Application.DoEvents();
                 if (myParent.stop)
                 {
@@ -333,8 +336,11 @@ namespace AVL_Plus
                     mbList = MobileList;
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
+                logAdd("Error al obtener los móviles.\r\n");
+                myParent.stop = true;
                 Application.DoEvents();
                 if (myParent.stop)
                 {
@@ -366,22 +372,22 @@ namespace AVL_Plus
                     PdfPTable table = new PdfPTable(HeaderSizes);
                     table.WidthPercentage = 100;
 
-                    table.AddCell(new Phrase(mbList[i].mId.ToString(), myFont));
-                    table.AddCell(new Phrase(mbList[i].mDescription.ToString(), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(mbList[i].mId), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(mbList[i].mDescription), myFont));
 
                     if (myParent.multiFleetMode)
                     {
                         table.AddCell(new Phrase(mbList[i].mIdFleet.ToString(), myFont));
                         table.AddCell(new Phrase(myDb.getFleet_name(mbList[i].mIdFleet.ToString()), myFont));
                     }
-                        table.AddCell(new Phrase(mbList[i].mPlaca.ToString(), myFont));
-                        table.AddCell(new Phrase(mbList[i].mDevice.ToString(), myFont));
-                        table.AddCell(new Phrase(mbList[i].mDevice_version.ToString(), myFont));
-                        table.AddCell(new Phrase(mbList[i].mImei.ToString(), myFont));
-                        table.AddCell(new Phrase(mbList[i].mPhoneNumber.ToString(), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mPlaca), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mDevice), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mDevice_version), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mImei), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mPhoneNumber), myFont));
                         table.AddCell(new Phrase(mbList[i].mDriverId.ToString(), myFont));
 
-                        table.AddCell(new Phrase(mbList[i].mActivo.ToString(), myFont));
+                        table.AddCell(new Phrase(Convert.ToString(mbList[i].mActivo), myFont));
 
                         PDFdoc.Add(table);
                 }
@@ -520,29 +526,29 @@ namespace AVL_Plus
                     PdfPTable table = new PdfPTable(HeaderSizes);
                     table.WidthPercentage = 100;
 
-                    table.AddCell(new Phrase(offMbls[i].mId.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mDescription.ToString(), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mId), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDescription), myFont));
 
                     if (myParent.multiFleetMode)
                     {
                         table.AddCell(new Phrase(offMbls[i].mIdFleet.ToString(), myFont));
                         table.AddCell(new Phrase(myDb.getFleet_name(offMbls[i].mIdFleet.ToString()), myFont));
                     }
-                    table.AddCell(new Phrase(offMbls[i].mPlaca.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mDevice.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mDevice_version.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mImei.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mPhoneNumber.ToString(), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPlaca), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDevice), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDevice_version), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mImei), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                     table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
                     table.AddCell(new Phrase(drName.ToString(), myFont));
                     table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                     table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mActivo.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mContactName.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mContactNit.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mContactAddress.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mContactEmail.ToString(), myFont));
-                    table.AddCell(new Phrase(offMbls[i].mContactPhoneNumber.ToString(), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mActivo), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactName), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactNit), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactAddress), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactEmail), myFont));
+                    table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactPhoneNumber), myFont));
 
                     PDFdoc.Add(table);
                 }
@@ -562,6 +568,7 @@ namespace AVL_Plus
         {
             btnCancel.Visible = enabled;
             btnRunCSV.Enabled = !enabled;
+            btnRunPDF.Enabled = !enabled;
             btnRunAccess.Enabled = !enabled;
             cmbGroup.Enabled = !enabled && cmbGroup.Items.Count > 0;
             myParent.menuStrip.Enabled = !enabled;
@@ -717,7 +724,7 @@ namespace AVL_Plus
                 // Para un solo archivo
                 if (myParent.multiFleetMode)
                 {
-                    if (rbSplitByFleet.Checked)
+                    if (rbSplitByFleet.Checked && accFleets.Length > 0)
                         fileSplit = FILE_SPLITTING.byFleet;
                     else
                         fileSplit = FILE_SPLITTING.noSplit;
@@ -950,7 +957,7 @@ namespace AVL_Plus
                     }
                     else
                     {
-                        for (int i = (fileSplit == FILE_SPLITTING.byFleet?fleetPos:0); i < (fileSplit == FILE_SPLITTING.byFleet? fleetPos+1 : accFleets.Length); i++)
+                        for (int i = (fileSplit == FILE_SPLITTING.byFleet?fleetPos:0); i < (fileSplit == FILE_SPLITTING.byFleet? fleetPos+1 : accFleets.Length) && !myParent.stop; i++)
                         {
                             execute_action(ref writer, PDFWriter, ref PDFdoc, fs, fileFormat, ref regCount, accFleets[i], cell_width, m_FontSize);
                         }
@@ -971,6 +978,12 @@ namespace AVL_Plus
                     if (fs != null)
                         fs.Dispose();
 
+                    if (myParent.stop) // Cancelado en execute_action
+                    {
+                        myParent.stop = false;
+                        myDb.stop = false;
+                        return;
+                    }
 					
                     try
                     {
@@ -1034,8 +1047,6 @@ namespace AVL_Plus
                         stream.Dispose();
 
                     WorkSatateForm(false);
-                    myParent.stop = false;
-                    myDb.stop = false;
 				}
 				else{
 					string fleetID = "";
@@ -1093,8 +1104,6 @@ namespace AVL_Plus
                             stream.Dispose();
 
                         WorkSatateForm(false);
-                        myParent.stop = false;
-                        myDb.stop = false;
                     }
 				}
 		}
@@ -1148,7 +1157,7 @@ namespace AVL_Plus
         {
             if (!chklistMovilesUpdating)
             {
-                chkboxTodosUpdating = false;
+                chkboxTodosUpdating = true;
                 int checkedItemsCount = 0;
 
                 if (e.NewValue == CheckState.Checked)
@@ -1188,7 +1197,7 @@ namespace AVL_Plus
             Font myFont = new Font();
             myFont.Size = m_FontSize;
 
-            // Para Excel y Access
+            // Para Excel y PDF
             StreamWriter writer = null;
             FileStream fs = null;
 
@@ -1242,7 +1251,8 @@ namespace AVL_Plus
                     }
                 }
 
-                fs = new FileStream(saveFile.FileName, FileMode.OpenOrCreate, FileAccess.Write);
+                if (fileFormat != 2)
+                    fs = new FileStream(saveFile.FileName, FileMode.OpenOrCreate, FileAccess.Write);
                 try
                 {
                     switch (fileFormat)
@@ -1386,16 +1396,16 @@ namespace AVL_Plus
                                 PdfPTable table = new PdfPTable(cell_width);
                                 table.WidthPercentage = 100;
 
-                                table.AddCell(new Phrase(MobileList[i].mId.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mDescription.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mPlaca.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mDevice.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mDevice_version.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mImei.ToString(), myFont));
-                                table.AddCell(new Phrase(MobileList[i].mPhoneNumber.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mId), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mDescription), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mPlaca), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mDevice), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mDevice_version), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mImei), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mPhoneNumber), myFont));
                                 table.AddCell(new Phrase(MobileList[i].mDriverId.ToString(), myFont));
 
-                                table.AddCell(new Phrase(MobileList[i].mActivo.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(MobileList[i].mActivo), myFont));
 
                                 _PDFDoc.Add(table);
                                 break;
@@ -1516,7 +1526,7 @@ namespace AVL_Plus
             Font myFont = new Font();
             myFont.Size = m_FontSize;
 
-            // Para Excel y Access
+            // Para Excel y PDF
             StreamWriter writer = null;
             FileStream fs = null;
 
@@ -1570,7 +1580,8 @@ namespace AVL_Plus
                     }
                 }
 
-                fs = new FileStream(saveFile.FileName, FileMode.OpenOrCreate, FileAccess.Write);
+                if (fileFormat != 2)
+                    fs = new FileStream(saveFile.FileName, FileMode.OpenOrCreate, FileAccess.Write);
                 try
                 {
                     switch (fileFormat)
@@ -1804,25 +1815,25 @@ namespace AVL_Plus
                                 PdfPTable table = new PdfPTable(cell_width);
                                 table.WidthPercentage = 100;
 
-                                table.AddCell(new Phrase(offMbls[i].mId.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mDescription.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mDevice.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mDevice_version.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mImei.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mId), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDescription), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDevice), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mDevice_version), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mImei), myFont));
 
-                                table.AddCell(new Phrase(offMbls[i].mPhoneNumber.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                                 table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
                                 table.AddCell(new Phrase(drName.ToString(), myFont));
                                 table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                                 table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
 
-                                table.AddCell(new Phrase(offMbls[i].mActivo.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mActivo), myFont));
 
-                                table.AddCell(new Phrase(offMbls[i].mContactName.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mContactNit.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mContactAddress.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mContactEmail.ToString(), myFont));
-                                table.AddCell(new Phrase(offMbls[i].mContactPhoneNumber.ToString(), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactName), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactNit), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactAddress), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactEmail), myFont));
+                                table.AddCell(new Phrase(Convert.ToString(offMbls[i].mContactPhoneNumber), myFont));
 
                                 _PDFDoc.Add(table);
                                 break;

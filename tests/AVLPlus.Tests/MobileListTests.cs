@@ -27,12 +27,13 @@ namespace AVLPlus.Tests
             return doc;
         }
 
-        /// <summary>Clicks the window's button for a format, answering the file dialog and "¿Desea abrir el archivo generado?".</summary>
+        /// <summary>Clicks the window's button for a format, answering the file dialog and "¿Desea abrir el archivo generado?" (answers not used are dropped).</summary>
         static void Run(Form doc, string button, string file)
         {
             Ui.WhenSaveFile(file);
             Ui.WhenMessage(DialogResult.No);
             Ui.Run(() => App.Field<Button>(doc, button).PerformClick());
+            Ui.Forget();
         }
 
         [Fact]
@@ -97,6 +98,45 @@ namespace AVLPlus.Tests
             Assert.Contains("Cancelado.", log.Text);
             Assert.Single(File.ReadAllLines(Path.Combine(dir, "moviles.csv"), Encoding.Unicode));
             Assert.False(main.stop);
+            Ui.Run(() => main.Dispose());
+        }
+
+        [Fact]
+        public void Cancel_during_a_list_split_by_fleet_writes_no_further_fleet()
+        {
+            string dir = StandInService.NewWorkDir();
+            frmMain main = App.Login(service, "gerente", "gerente123", f => f.cmbFleet.SelectedIndex = 0);
+            Form doc = Open(main, "ShowSaveMobilesForm");
+            CheckedListBox fleets = App.Field<CheckedListBox>(doc, "chklistMovilesOrFleets");
+            Ui.Run(() =>
+            {
+                for (int i = 0; i < fleets.Items.Count; i++) fleets.SetItemChecked(i, true);
+                App.Field<RadioButton>(doc, "rbSplitByFleet").Checked = true;
+            });
+            TextBox log = App.Field<TextBox>(doc, "txtLog");
+            Button cancel = App.Field<Button>(doc, "btnCancel");
+            log.TextChanged += (s, e) => { if (log.Text.Contains("Móviles en \"Buses urbanos\"") && cancel.Visible) cancel.PerformClick(); };
+            Run(doc, "btnRunCSV", Path.Combine(dir, "moviles.csv"));
+
+            Assert.Contains("Cancelado.", log.Text);
+            Assert.DoesNotContain("Listo.", log.Text);
+            Assert.Equal(new[] { "moviles_Buses urbanos.csv" }, Directory.GetFiles(dir, "moviles*").Select(Path.GetFileName));
+            Assert.False(main.stop);
+            Ui.Run(() => main.Dispose());
+        }
+
+        [Fact]
+        public void A_list_split_by_fleet_with_no_fleet_checked_writes_only_its_header()
+        {
+            string dir = StandInService.NewWorkDir();
+            frmMain main = App.Login(service, "gerente", "gerente123", f => f.cmbFleet.SelectedIndex = 0);
+            Form doc = Open(main, "ShowSaveMobilesForm");
+            Ui.Run(() => App.Field<RadioButton>(doc, "rbSplitByFleet").Checked = true);
+            Run(doc, "btnRunCSV", Path.Combine(dir, "moviles.csv"));
+
+            Assert.Single(File.ReadAllLines(Path.Combine(dir, "moviles.csv"), Encoding.Unicode));
+            Assert.EndsWith("Listo.\r\n", App.Field<TextBox>(doc, "txtLog").Text);
+            Assert.True(App.Field<Button>(doc, "btnRunCSV").Enabled);
             Ui.Run(() => main.Dispose());
         }
     }
