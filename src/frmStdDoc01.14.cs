@@ -482,8 +482,11 @@ namespace AVL_Plus
                     }
                     catch (Exception e)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + e.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (e.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + e.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                     }
 
                     #endregion el ciclo interno

@@ -315,8 +315,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener los móviles de la flota.\r\n" + ex.Message);
-                        logAdd("Error al obtener los móviles de la flota.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener los móviles de la flota.\r\n" + ex.Message);
+                            logAdd("Error al obtener los móviles de la flota.\r\n");
+                        }
                         ((historyBase)history).mobiles = null;
                         Application.DoEvents();
                         if (this.myParent.stop)

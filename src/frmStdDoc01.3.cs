@@ -868,8 +868,11 @@ namespace AVL_Plus
                         }
                     } catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 

@@ -136,8 +136,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     
@@ -272,8 +275,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     
@@ -429,8 +435,11 @@ namespace AVL_Plus
                                     }
                                     catch (Exception ex)
                                     {
-                                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                                        logAdd("Error al obtener el historial.\r\n");
+                                        if (ex.Message != "")
+                                        {
+                                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                                            logAdd("Error al obtener el historial.\r\n");
+                                        }
                                         myParent.stop = true;
                                     }
 
@@ -620,8 +629,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     
@@ -729,8 +741,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     

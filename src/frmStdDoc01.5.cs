@@ -158,8 +158,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -345,8 +348,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -479,8 +485,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -586,8 +595,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);
@@ -814,8 +826,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
                     dtReqIni = dtReqIni.AddDays(myDb.wService.maxQDays);

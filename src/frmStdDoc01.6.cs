@@ -112,8 +112,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
 
                     }
@@ -242,8 +245,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
 
                     }
@@ -392,8 +398,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
 
                     }
@@ -538,8 +547,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
 
                     }
@@ -717,8 +729,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
 
                     }

@@ -116,8 +116,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 
@@ -242,8 +245,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 
@@ -371,8 +377,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 
@@ -548,8 +557,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 
@@ -727,8 +739,11 @@ namespace AVL_Plus
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
-                        logAdd("Error al obtener el historial.\r\n");
+                        if (ex.Message != "")
+                        {
+                            MessageBox.Show("Error al obtener el historial.\r\n" + ex.Message);
+                            logAdd("Error al obtener el historial.\r\n");
+                        }
                         myParent.stop = true;
                     }
 

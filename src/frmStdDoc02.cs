@@ -255,9 +255,11 @@ namespace AVL_Plus
             }
             catch (Exception exc)
             {
-                MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
-                logAdd("Error al obtener los móviles.\r\n");
-                myParent.stop = true;
+                if (exc.Message != "")
+                {
+                    MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
+                    logAdd("Error al obtener los móviles.\r\n");
+                }
                 Application.DoEvents();
                 if (myParent.stop)
                 {
@@ -338,9 +340,11 @@ namespace AVL_Plus
             }
             catch (Exception exc)
             {
-                MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
-                logAdd("Error al obtener los móviles.\r\n");
-                myParent.stop = true;
+                if (exc.Message != "")
+                {
+                    MessageBox.Show("Error al obtener los móviles.\r\n" + exc.Message);
+                    logAdd("Error al obtener los móviles.\r\n");
+                }
                 Application.DoEvents();
                 if (myParent.stop)
                 {

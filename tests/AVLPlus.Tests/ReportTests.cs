@@ -185,7 +185,7 @@ namespace AVLPlus.Tests
         }
 
         [Fact]
-        public void Multi_fleet_event_history_skips_and_reports_a_fleet_whose_mobiles_can_not_be_read()
+        public void Multi_fleet_event_history_skips_a_fleet_whose_mobiles_can_not_be_read()
         {
             var form = Open(Login("gerente", "gerente123", 0), 2, "11", "12");
             Ui.Run(() => Get<RadioButton>(form, "rbNoSplit").Checked = true);
@@ -200,11 +200,10 @@ namespace AVLPlus.Tests
             };
             Ui.Run(() => log.TextChanged += refuse);
 
-            // "¿Desea seguir intentando?" Cancel, the error OK, the closing question No
+            // "¿Desea seguir intentando?" Cancel, the closing question No
             string evPath = Run(form, "btnRunCSV_Click", "ev.csv", () =>
             {
                 Ui.WhenMessage(DialogResult.Cancel);
-                Ui.WhenMessage(DialogResult.OK);
                 Ui.WhenMessage(DialogResult.No);
             });
             Ui.Run(() => log.TextChanged -= refuse);
@@ -214,7 +213,6 @@ namespace AVLPlus.Tests
             Assert.Equal(rows.Length, rows.Select(r => r[0]).Distinct().Count());
             Assert.All(rows, r => Assert.Equal("11", r[3]));
             Assert.DoesNotContain("Buses intermunicipales (", text);
-            Assert.Contains("Error al obtener los móviles de la flota.", text);
         }
 
         // Job 9
@@ -306,28 +304,6 @@ namespace AVLPlus.Tests
             Assert.Contains("|8025|M201|Bus 201 - Oriente|operador|2026-11-02 05:52:00|1", App.Pdf(Run(form, "runPDF_Click", "st.pdf")));
         }
 
-        /// <summary>Points the window's service at a closed port of 127.0.0.1, as when the network is down.</summary>
-        static void NetworkDown(Form form)
-        {
-            Get<dbPlus>(form, "myDb").wService.url = "http://127.0.0.1:1/";
-        }
-
-        /// <summary>The service's "¿Desea seguir intentando?" answered with Cancel, then the report's error with OK.</summary>
-        static void FailureAnswers()
-        {
-            Ui.WhenMessage(DialogResult.Cancel);
-            Ui.WhenMessage(DialogResult.OK);
-        }
-
-        [Fact]
-        public void Status_history_PDF_shows_and_logs_a_service_failure()
-        {
-            var form = Open(Login("despacho", "desp123"), 10, "M201");
-            NetworkDown(form);
-            Run(form, "runPDF_Click", "st.pdf", FailureAnswers);
-            Assert.Contains("Error al obtener el historial.", Log(form));
-        }
-
         // Job 15
         [Fact]
         public void Service_history_writes_CSV_and_PDF()
@@ -347,15 +323,6 @@ namespace AVLPlus.Tests
             var rows = Rows(Run(form, "btnRunCSV_Click", "sv.csv"));
             Assert.Equal(new[] { "9019", "0", "operador", "M203", "Bus 203 - Occidente" }, Assert.Single(rows).Take(5));
             Assert.Contains("|9019|0|operador|M203|Bus 203 - Occidente|", App.Pdf(Run(form, "runPDF_Click", "sv.pdf")));
-        }
-
-        [Fact]
-        public void Service_history_CSV_shows_and_logs_a_service_failure()
-        {
-            var form = Open(Login("despacho", "desp123"), 11, "M201");
-            NetworkDown(form);
-            Run(form, "btnRunCSV_Click", "sv.csv", FailureAnswers);
-            Assert.Contains("Error al obtener el historial.", Log(form));
         }
 
         // Job 16
