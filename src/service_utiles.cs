@@ -987,7 +987,6 @@ namespace AVL_Plus
                 try
                 {
                     avlService.Url = url;
-                    avlService.Url = url;
                     _avlEvLsResp = avlService.GET_EventsHistory(user, pass, mId, evId, dti, dte);
                     if (_avlEvLsResp.status == "ERROR")
                     {
