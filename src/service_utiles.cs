@@ -557,14 +557,10 @@ namespace AVL_Plus
             for (int i = 0; i < maxRetries; i++)
             {
                 cRetries += 1;
-                DateTime start = new DateTime();
-                TimeSpan diff;
                 try
                 {
                     avlService.Url = url;
-                    start = DateTime.Now;
                     avlEvLsResp = avlService.GET_EventsHistory(user, pass, mId, evId, dti, dte);
-                    diff = DateTime.Now - start;
                     if (avlEvLsResp.status == "ERROR")
                     {
                         errStr = "Error consultando el web service.\r\n" + avlEvLsResp.description;
@@ -577,7 +573,6 @@ namespace AVL_Plus
                 }
                 catch (Exception e)
                 {
-                    diff = DateTime.Now - start;
                     errStr = "Error consultando el web service.\r\n" + e.Message;
                 }
 
@@ -770,14 +765,10 @@ namespace AVL_Plus
             for (int i = 0; i < maxRetries; i++)
             {
                 cRetries += 1;
-                DateTime start = new DateTime();
-                TimeSpan diff;
                 try
                 {
                     avlService.Url = url;
-                    start = DateTime.Now;
                     avlCANEventLsResp = avlService.GET_CANEventsHistory(user, pass, mId, vIndex, dti, dte);
-                    diff = DateTime.Now - start;
                     if (avlCANEventLsResp.status == "ERROR")
                     {
                         errStr = "Error consultando el web service.\r\n" + avlCANEventLsResp.description;
@@ -790,7 +781,6 @@ namespace AVL_Plus
                 }
                 catch (Exception e)
                 {
-                    diff = DateTime.Now - start;
                     errStr = "Error consultando el web service.\r\n" + e.Message;
                 }
 
@@ -898,14 +888,10 @@ namespace AVL_Plus
             {              
 
                 cRetries += 1;
-                DateTime start = new DateTime();
-                TimeSpan diff;
                 try
                 {
                     avlService.Url = url;
-                    start = DateTime.Now;
                     avlMblLsResp = avlService.GET_OffLineMobiles(user, pass, FleetId, minutes);
-                    diff = DateTime.Now - start;
                     if (avlMblLsResp.status == "ERROR")
                     {
                         errStr = "Error consultando el web service.\r\n" + avlMblLsResp.description;
@@ -942,7 +928,6 @@ namespace AVL_Plus
                 }
                 catch (Exception e)
                 {
-                    diff = DateTime.Now - start;
                     errStr = "Error consultando el web service.\r\n" + e.Message;
                 }
 
@@ -1888,14 +1873,10 @@ namespace AVL_Plus
             for (int i = 0; i < maxRetries; i++)
             {
                 cRetries += 1;
-                DateTime start = new DateTime();
-                TimeSpan diff;
                 try
                 {
                     avlService.Url = url;
-                    start = DateTime.Now;
                     avlDriverLsResp = avlService.GET_Drivers(user, pass, FleetId, "");
-                    diff = DateTime.Now - start;
                     if (avlDriverLsResp.status == "ERROR")
                     {
                         errStr = "Error consultando el web service.\r\n" + avlDriverLsResp.description;
@@ -1926,7 +1907,6 @@ namespace AVL_Plus
                 }
                 catch (Exception e)
                 {
-                    diff = DateTime.Now - start;
                     errStr = "Error consultando el web service.\r\n" + e.Message;
                 }
 
