@@ -330,10 +330,10 @@ namespace AVL_Plus
         /// </summary>
         public void GetPassengerHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -385,10 +385,10 @@ namespace AVL_Plus
         /// <param name="dtEnd">date end</param>
         public void GetDriverHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -439,10 +439,10 @@ namespace AVL_Plus
         /// <param name="dtInit">date init</param>
         public void GetCounterHistory(string mId, string counterId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -494,10 +494,10 @@ namespace AVL_Plus
         /// <param name="dtEnd">end date </param>
         public void GetAlertHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -548,10 +548,10 @@ namespace AVL_Plus
         /// </summary>
         public void GetEventHistory(string mId, string evId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -601,10 +601,10 @@ namespace AVL_Plus
         /// </summary>
         public void GetQuickMsgHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -655,10 +655,10 @@ namespace AVL_Plus
         /// </summary>
         public void GetItHistory(string mId,string Itinerary,DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -755,10 +755,10 @@ namespace AVL_Plus
         /// <param name="dtEnd">fecha de fin </param>
         public void GetCANEventHistory(string mId, string vIndex, DateTime dtInit, DateTime dtEnd)
         {
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
 
             string errStr = "";
             int cRetries = 0;
@@ -960,10 +960,10 @@ namespace AVL_Plus
             suEventLocation[] _evLog = null;
             sasService.EventListResponse _avlEvLsResp = null;
 
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1045,10 +1045,10 @@ namespace AVL_Plus
             suAlert[] aLog = null;
             sasService.AlertListResponse avlAlertResp = null ;
 
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1123,10 +1123,10 @@ namespace AVL_Plus
             suCounterLog[] cLog = null;
             sasService.CounterLogResponse avlCounterLogResp = null;
 
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1191,10 +1191,10 @@ namespace AVL_Plus
         {
             suMobileStatusLog[] msLog = null;
             sasService.MobileStatusLogResponse msl = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1262,10 +1262,10 @@ namespace AVL_Plus
         {
             bool retValue = false;
             sasService.DriversLogResponse avlDriverLogResp = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1340,10 +1340,10 @@ namespace AVL_Plus
         {
             bool retValue = false;
             sasService.CANEventListResponse avlCANEventLsResp = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1486,10 +1486,10 @@ namespace AVL_Plus
         {
             bool rVal = false;
             sasService.ItLogResponse avlItLogResp = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1572,10 +1572,10 @@ namespace AVL_Plus
         {
             bool rVal = false;
             sasService.PassengersLogResponse avlPassengerLogResp = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1645,10 +1645,10 @@ namespace AVL_Plus
         {
             bool rVal = false;
             sasService.MobileStatusLogResponse msl = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1713,10 +1713,10 @@ namespace AVL_Plus
         {
             bool rVal = false;
             sasService.ServicesLogResponse sl = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
@@ -1796,10 +1796,10 @@ namespace AVL_Plus
         {
             bool rVal = false;
             sasService.QuickMessageLogResponse avlQuickMessageLogResp = null;
-            DateTime dtIInit = dtInit.ToUniversalTime();
-            DateTime dtIEnd = dtEnd.ToUniversalTime();
-            string dti = dtIInit.ToString("yyyy-MM-dd HH:mm:") + "00";
-            string dte = dtIEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
+            DateTime dtUtcInit = dtInit.ToUniversalTime();
+            DateTime dtUtcEnd = dtEnd.ToUniversalTime();
+            string dti = dtUtcInit.ToString("yyyy-MM-dd HH:mm:") + "00";
+            string dte = dtUtcEnd.ToString("yyyy-MM-dd HH:mm:") + "59";
             string errStr = "";
             int cRetries = 0;
             for (int i = 0; i < maxRetries; i++)
