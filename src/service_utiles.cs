@@ -957,8 +957,8 @@ namespace AVL_Plus
         /// </summary>
         public suEventLocation[] GetEventHistory_v2(string mId, string evId, DateTime dtInit, DateTime dtEnd)
         {
-            suEventLocation[] _evLog = null;
-            sasService.EventListResponse _avlEvLsResp = null;
+            suEventLocation[] evLog = null;
+            sasService.EventListResponse evLsResp = null;
 
             DateTime dtUtcInit = dtInit.ToUniversalTime();
             DateTime dtUtcEnd = dtEnd.ToUniversalTime();
@@ -972,38 +972,38 @@ namespace AVL_Plus
                 try
                 {
                     avlService.Url = url;
-                    _avlEvLsResp = avlService.GET_EventsHistory(user, pass, mId, evId, dti, dte);
-                    if (_avlEvLsResp.status == "ERROR")
+                    evLsResp = avlService.GET_EventsHistory(user, pass, mId, evId, dti, dte);
+                    if (evLsResp.status == "ERROR")
                     {
-                        errStr = "Error consultando el web service.\r\n" + _avlEvLsResp.description;
+                        errStr = "Error consultando el web service.\r\n" + evLsResp.description;
                     }
                     else
                     {
                         i = maxRetries;
-                        if (_avlEvLsResp.evtList != null)
+                        if (evLsResp.evtList != null)
                         {
-                            _evLog = new suEventLocation[_avlEvLsResp.evtList.Length];
-                            for (int j = 0; j < _avlEvLsResp.evtList.Length; j++)
+                            evLog = new suEventLocation[evLsResp.evtList.Length];
+                            for (int j = 0; j < evLsResp.evtList.Length; j++)
                             {
-                                _evLog[j] = new suEventLocation();
-                                _evLog[j].address = _avlEvLsResp.evtList[j].address;
-                                _evLog[j].age = _avlEvLsResp.evtList[j].age;
-                                _evLog[j].altitude = _avlEvLsResp.evtList[j].altitude;
-                                _evLog[j].eventDescription = _avlEvLsResp.evtList[j].eventDescription;
-                                _evLog[j].eventID = _avlEvLsResp.evtList[j].eventID;
-                                _evLog[j].gps_GMT = _avlEvLsResp.evtList[j].gps_GMT;
-                                _evLog[j].heading = _avlEvLsResp.evtList[j].heading;
-                                _evLog[j].latitude = _avlEvLsResp.evtList[j].latitude;
-                                _evLog[j].longitude = _avlEvLsResp.evtList[j].longitude;
-                                _evLog[j].mId = _avlEvLsResp.evtList[j].mId;
-                                _evLog[j].precision = _avlEvLsResp.evtList[j].precision;
-                                _evLog[j].regId = _avlEvLsResp.evtList[j].regId;
-                                _evLog[j].speed = _avlEvLsResp.evtList[j].speed;
-                                _evLog[j].system_GMT = _avlEvLsResp.evtList[j].system_GMT;
-                                _evLog[j].limit_exceeded = _avlEvLsResp.evtList[j].limit_exceeded;
-                                _evLog[j].driver_id = _avlEvLsResp.evtList[j].driver_id;
-                                _evLog[j].driver_name = _avlEvLsResp.evtList[j].driver_name;
-                                _evLog[j].road_over_speed = _avlEvLsResp.evtList[j].limit_exceeded != 0 ? _avlEvLsResp.evtList[j].speed - _avlEvLsResp.evtList[j].limit_exceeded : 0;
+                                evLog[j] = new suEventLocation();
+                                evLog[j].address = evLsResp.evtList[j].address;
+                                evLog[j].age = evLsResp.evtList[j].age;
+                                evLog[j].altitude = evLsResp.evtList[j].altitude;
+                                evLog[j].eventDescription = evLsResp.evtList[j].eventDescription;
+                                evLog[j].eventID = evLsResp.evtList[j].eventID;
+                                evLog[j].gps_GMT = evLsResp.evtList[j].gps_GMT;
+                                evLog[j].heading = evLsResp.evtList[j].heading;
+                                evLog[j].latitude = evLsResp.evtList[j].latitude;
+                                evLog[j].longitude = evLsResp.evtList[j].longitude;
+                                evLog[j].mId = evLsResp.evtList[j].mId;
+                                evLog[j].precision = evLsResp.evtList[j].precision;
+                                evLog[j].regId = evLsResp.evtList[j].regId;
+                                evLog[j].speed = evLsResp.evtList[j].speed;
+                                evLog[j].system_GMT = evLsResp.evtList[j].system_GMT;
+                                evLog[j].limit_exceeded = evLsResp.evtList[j].limit_exceeded;
+                                evLog[j].driver_id = evLsResp.evtList[j].driver_id;
+                                evLog[j].driver_name = evLsResp.evtList[j].driver_name;
+                                evLog[j].road_over_speed = evLsResp.evtList[j].limit_exceeded != 0 ? evLsResp.evtList[j].speed - evLsResp.evtList[j].limit_exceeded : 0;
                             }
                         }
                     }
@@ -1030,7 +1030,7 @@ namespace AVL_Plus
                 }
 
             }
-            return _evLog;
+            return evLog;
         }
 
         /// <summary>
