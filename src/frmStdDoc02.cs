@@ -568,7 +568,7 @@ namespace AVL_Plus
         #endregion
 
         #region Other_Methods
-		private void WorkSatateForm(bool enabled)
+		private void WorkStateForm(bool enabled)
         {
             btnCancel.Visible = enabled;
             btnRunCSV.Enabled = !enabled;
@@ -684,7 +684,7 @@ namespace AVL_Plus
                         return;
                     }
                 }
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 String strDelimit = "\t";
@@ -771,7 +771,7 @@ namespace AVL_Plus
                             MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                             logAdd("Error al sobrescribir el archivo.\r\n");
                             logAdd("Listo (Cancelado por error).\r\n");
-                            WorkSatateForm(false);
+                            WorkStateForm(false);
                             return;
                         }
 
@@ -779,7 +779,7 @@ namespace AVL_Plus
                         if (myParent.stop)
                         {
                             logAdd("Cancelado.\r\n");
-                            WorkSatateForm(false);
+                            WorkStateForm(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -1026,7 +1026,7 @@ namespace AVL_Plus
                     }
                 }
 				}
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
 		
@@ -1050,7 +1050,7 @@ namespace AVL_Plus
                     if (stream != null)
                         stream.Dispose();
 
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
 				}
 				else{
 					string fleetID = "";
@@ -1107,7 +1107,7 @@ namespace AVL_Plus
                         if (stream != null)
                             stream.Dispose();
 
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                     }
 				}
 		}
@@ -1235,7 +1235,7 @@ namespace AVL_Plus
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
                 string File_Name = saveFile.FileName;
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1250,7 +1250,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         return;
                     }
                 }
@@ -1327,7 +1327,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     return;
                 }
                 logAdd(string.Format("Total móviles: {0}.\r\n", (MobileList != null ? MobileList.Length.ToString() : "0")));
@@ -1361,7 +1361,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1451,7 +1451,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1508,7 +1508,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
         #endregion
@@ -1564,7 +1564,7 @@ namespace AVL_Plus
             {
                 string File_Name = saveFile.FileName;
 
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1579,7 +1579,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         return;
                     }
                 }
@@ -1675,7 +1675,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     return;
                 }
 
@@ -1709,7 +1709,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1880,7 +1880,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1937,7 +1937,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
         #endregion
