@@ -95,7 +95,7 @@ namespace AVL_Plus
             this.btnRunAccess.Text = "Base de datos de Access";
             this.btnRunAccess.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnRunAccess.UseVisualStyleBackColor = true;
-            this.btnRunAccess.Click += new System.EventHandler(this.runAccess_Click);
+            this.btnRunAccess.Click += new System.EventHandler(this.btnRunAccess_Click);
             // 
             // txtLog
             // 

@@ -66,7 +66,7 @@ namespace AVL_Plus
         #endregion
         #region Event_Handlers
 
-        private void runAccess_Click(object sender, EventArgs e)
+        private void btnRunAccess_Click(object sender, EventArgs e)
         {
             switch (frmType)
             {
