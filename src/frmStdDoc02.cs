@@ -720,7 +720,7 @@ namespace AVL_Plus
                 PdfWriter PDFWriter = null;
                 Document PDFdoc = null;
                 PdfPTable header = null;
-                bool goHead = true;
+                bool goAhead = true;
     			int fleetPos = 0;
                 int regCount = 0;
                 string fileN = "";
@@ -734,7 +734,7 @@ namespace AVL_Plus
                         fileSplit = FILE_SPLITTING.noSplit;
                 }
 
-    			while(goHead)
+    			while(goAhead)
     			{
                     
                     string afile = "";
@@ -993,12 +993,12 @@ namespace AVL_Plus
                     {
     			        if (fileSplit == FILE_SPLITTING.noSplit || (fileSplit == FILE_SPLITTING.byFleet && !(++fleetPos<accFleets.Length)))
 				        {	// Saliendo del while
-					        goHead = false;
+					        goAhead = false;
 				        }
                     }
                     catch
                     {
-                        goHead = false;
+                        goAhead = false;
                     }
 
                 }
