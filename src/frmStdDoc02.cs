@@ -1030,7 +1030,7 @@ namespace AVL_Plus
             }
         }
 		
-		private void execute_action(ref StreamWriter writer,PdfWriter _PDFWriters, ref Document Pdfdoc, FileStream stream, int fileFormat, ref int regCount, suFleet accFleets, float[] cell_width, float fontSize)
+		private void execute_action(ref StreamWriter writer,PdfWriter PDFWriter, ref Document Pdfdoc, FileStream stream, int fileFormat, ref int regCount, suFleet accFleet, float[] cell_width, float fontSize)
 		{
                 Application.DoEvents();
                 if (myParent.stop)
@@ -1043,8 +1043,8 @@ namespace AVL_Plus
                         Pdfdoc.Close();
 
 				   try {
-		            if (_PDFWriters != null)
-			            _PDFWriters.Close();
+		            if (PDFWriter != null)
+			            PDFWriter.Close();
 				   } catch {}
 
                     if (stream != null)
@@ -1054,9 +1054,9 @@ namespace AVL_Plus
 				}
 				else{
 					string fleetID = "";
-					if (accFleets!=null)
+					if (accFleet!=null)
 					{
-					    fleetID = accFleets.FleetId.ToString();
+					    fleetID = accFleet.FleetId.ToString();
 				    } else {
 					    fleetID = myParent.workFleet ;
 				    }
@@ -1100,8 +1100,8 @@ namespace AVL_Plus
                             Pdfdoc.Close();
 						
 						try {
-						if ( _PDFWriters != null)
-							_PDFWriters.Close();
+						if ( PDFWriter != null)
+							PDFWriter.Close();
 						} catch{}
 
                         if (stream != null)
