@@ -130,10 +130,10 @@ namespace AVL_Plus
                 cmbGroup.Visible = false;
                 minOff.Value = myParent.myCfg.minOffline;
 
-                if (myParent.mainDb.wService.matchUserProfile("A").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("M").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("P").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("S").boolValue)
+                if (myParent.mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_ADMIN).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_MONITOR).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.DEVELOPER_ADMIN).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.SUPER_ADMIN).boolValue)
                 {
                     privUser = true;
                 }
