@@ -1385,15 +1385,15 @@ namespace AVL_Plus
                             case 2: // Para acceso (metiendo en la base de datos)
                                 myCommand.CommandText = "INSERT INTO `mList` VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?);";
                                 myCommand.Parameters.Clear();
-                                myCommand.Parameters.AddWithValue("mId", (object)MobileList[i].mId ?? "");
-                                myCommand.Parameters.AddWithValue("mDescription", (object)MobileList[i].mDescription ?? "");
-                                myCommand.Parameters.AddWithValue("mPlaca", (object)MobileList[i].mPlaca ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice", (object)MobileList[i].mDevice ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice_version", (object)MobileList[i].mDevice_version ?? "");
-                                myCommand.Parameters.AddWithValue("mImei", (object)MobileList[i].mImei ?? "");
-                                myCommand.Parameters.AddWithValue("mPhoneNumber", (object)MobileList[i].mPhoneNumber ?? "");
+                                myCommand.Parameters.AddWithValue("mId", MobileList[i].mId ?? "");
+                                myCommand.Parameters.AddWithValue("mDescription", MobileList[i].mDescription ?? "");
+                                myCommand.Parameters.AddWithValue("mPlaca", MobileList[i].mPlaca ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice", MobileList[i].mDevice ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice_version", MobileList[i].mDevice_version ?? "");
+                                myCommand.Parameters.AddWithValue("mImei", MobileList[i].mImei ?? "");
+                                myCommand.Parameters.AddWithValue("mPhoneNumber", MobileList[i].mPhoneNumber ?? "");
                                 myCommand.Parameters.AddWithValue("mDriverId", MobileList[i].mDriverId.ToString());
-                                myCommand.Parameters.AddWithValue("mActivo", (object)MobileList[i].mActivo ?? "");
+                                myCommand.Parameters.AddWithValue("mActivo", MobileList[i].mActivo ?? "");
                                 myCommand.ExecuteNonQuery();
                                 break;
                             case 3: // Para PDF
@@ -1793,26 +1793,26 @@ namespace AVL_Plus
                             case 2: // Para acceso (metiendo en la base de datos)
                                 myCommand.CommandText = "INSERT INTO `offline_mList` VALUES (?, ?, " + (privUser ? "?, " : "") + "?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?);";
                                 myCommand.Parameters.Clear();
-                                myCommand.Parameters.AddWithValue("mId", (object)offMbls[i].mId ?? "");
+                                myCommand.Parameters.AddWithValue("mId", offMbls[i].mId ?? "");
                                 myCommand.Parameters.AddWithValue("mIdFleet", offMbls[i].mIdFleet.ToString());
                                 if (privUser)
-                                    myCommand.Parameters.AddWithValue("mFleetName", (object)myDb.getFleet_name(offMbls[i].mIdFleet.ToString()) ?? "");
-                                myCommand.Parameters.AddWithValue("mDescription", (object)offMbls[i].mDescription ?? "");
-                                myCommand.Parameters.AddWithValue("mPlaca", (object)offMbls[i].mPlaca ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice", (object)offMbls[i].mDevice ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice_version", (object)offMbls[i].mDevice_version ?? "");
-                                myCommand.Parameters.AddWithValue("mImei", (object)offMbls[i].mImei ?? "");
-                                myCommand.Parameters.AddWithValue("mPhoneNumber", (object)offMbls[i].mPhoneNumber ?? "");
+                                    myCommand.Parameters.AddWithValue("mFleetName", myDb.getFleet_name(offMbls[i].mIdFleet.ToString()) ?? "");
+                                myCommand.Parameters.AddWithValue("mDescription", offMbls[i].mDescription ?? "");
+                                myCommand.Parameters.AddWithValue("mPlaca", offMbls[i].mPlaca ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice", offMbls[i].mDevice ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice_version", offMbls[i].mDevice_version ?? "");
+                                myCommand.Parameters.AddWithValue("mImei", offMbls[i].mImei ?? "");
+                                myCommand.Parameters.AddWithValue("mPhoneNumber", offMbls[i].mPhoneNumber ?? "");
                                 myCommand.Parameters.AddWithValue("mDriverId", offMbls[i].mDriverId.ToString());
                                 myCommand.Parameters.AddWithValue("mDriverName", drName);
                                 myCommand.Parameters.AddWithValue("mProfile", offMbls[i].mProfile.ToString());
-                                myCommand.Parameters.AddWithValue("mProfileDescr", (object)(myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "") ?? "");
-                                myCommand.Parameters.AddWithValue("mActivo", (object)offMbls[i].mActivo ?? "");
-                                myCommand.Parameters.AddWithValue("mContactName", (object)offMbls[i].mContactName ?? "");
-                                myCommand.Parameters.AddWithValue("mContactNit", (object)offMbls[i].mContactNit ?? "");
-                                myCommand.Parameters.AddWithValue("mContactAddress", (object)offMbls[i].mContactAddress ?? "");
-                                myCommand.Parameters.AddWithValue("mContactEmail", (object)offMbls[i].mContactEmail ?? "");
-                                myCommand.Parameters.AddWithValue("mContactPhoneNumber", (object)offMbls[i].mContactPhoneNumber ?? "");
+                                myCommand.Parameters.AddWithValue("mProfileDescr", (myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "") ?? "");
+                                myCommand.Parameters.AddWithValue("mActivo", offMbls[i].mActivo ?? "");
+                                myCommand.Parameters.AddWithValue("mContactName", offMbls[i].mContactName ?? "");
+                                myCommand.Parameters.AddWithValue("mContactNit", offMbls[i].mContactNit ?? "");
+                                myCommand.Parameters.AddWithValue("mContactAddress", offMbls[i].mContactAddress ?? "");
+                                myCommand.Parameters.AddWithValue("mContactEmail", offMbls[i].mContactEmail ?? "");
+                                myCommand.Parameters.AddWithValue("mContactPhoneNumber", offMbls[i].mContactPhoneNumber ?? "");
                                 myCommand.ExecuteNonQuery();
                                 break;
                             case 3: // Para PDF
