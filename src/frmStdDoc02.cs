@@ -544,7 +544,7 @@ namespace AVL_Plus
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mImei), myFont));
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                     table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
-                    table.AddCell(new Phrase(drName.ToString(), myFont));
+                    table.AddCell(new Phrase(drName, myFont));
                     table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                     table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mActivo), myFont));
@@ -1827,7 +1827,7 @@ namespace AVL_Plus
 
                                 table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                                 table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
-                                table.AddCell(new Phrase(drName.ToString(), myFont));
+                                table.AddCell(new Phrase(drName, myFont));
                                 table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                                 table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
 
