@@ -1113,20 +1113,19 @@ namespace AVL_Plus
 		}
 		
         private string filterToFileName(string str) {
-            string xStr = str;
             /*
              *    \ / : * " < > |
              */
-            xStr = xStr.Replace("*","");
-            xStr = xStr.Replace("|","");
-            xStr = xStr.Replace("\\","");
-            xStr = xStr.Replace(":","");
-            xStr = xStr.Replace("\"","");
-            xStr = xStr.Replace("<","");
-            xStr = xStr.Replace(">","");
-            xStr = xStr.Replace("?","");
-            xStr = xStr.Replace("/","");
-            return xStr;
+            str = str.Replace("*","");
+            str = str.Replace("|","");
+            str = str.Replace("\\","");
+            str = str.Replace(":","");
+            str = str.Replace("\"","");
+            str = str.Replace("<","");
+            str = str.Replace(">","");
+            str = str.Replace("?","");
+            str = str.Replace("/","");
+            return str;
         }
 
 
