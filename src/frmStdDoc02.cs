@@ -39,7 +39,7 @@ namespace AVL_Plus
 
         private bool privUser = false; //Se usa en runOfflineMobiles
         #endregion
-        #region place_holders
+        #region Controls
         private Label label4;
         private ComboBox cmbGroup;
         private Button btnCancel;
