@@ -39,7 +39,7 @@ namespace AVL_Plus
 
         private bool privUser = false; //Se usa en runOfflineMobiles
         #endregion
-        #region place_holders
+        #region Controls
         private Label label4;
         private ComboBox cmbGroup;
         private Button btnCancel;
@@ -66,7 +66,7 @@ namespace AVL_Plus
         #endregion
         #region Event_Handlers
 
-        private void runAccess_Click(object sender, EventArgs e)
+        private void btnRunAccess_Click(object sender, EventArgs e)
         {
             switch (frmType)
             {
@@ -130,10 +130,10 @@ namespace AVL_Plus
                 cmbGroup.Visible = false;
                 minOff.Value = myParent.myCfg.minOffline;
 
-                if (myParent.mainDb.wService.matchUserProfile("A").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("M").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("P").boolValue ||
-                    myParent.mainDb.wService.matchUserProfile("S").boolValue)
+                if (myParent.mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_ADMIN).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_MONITOR).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.DEVELOPER_ADMIN).boolValue ||
+                    myParent.mainDb.wService.matchUserProfile(userProfiles.SUPER_ADMIN).boolValue)
                 {
                     privUser = true;
                 }
@@ -544,7 +544,7 @@ namespace AVL_Plus
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mImei), myFont));
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                     table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
-                    table.AddCell(new Phrase(drName.ToString(), myFont));
+                    table.AddCell(new Phrase(drName, myFont));
                     table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                     table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
                     table.AddCell(new Phrase(Convert.ToString(offMbls[i].mActivo), myFont));
@@ -568,7 +568,7 @@ namespace AVL_Plus
         #endregion
 
         #region Other_Methods
-		private void WorkSatateForm(bool enabled)
+		private void WorkStateForm(bool enabled)
         {
             btnCancel.Visible = enabled;
             btnRunCSV.Enabled = !enabled;
@@ -684,7 +684,7 @@ namespace AVL_Plus
                         return;
                     }
                 }
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 String strDelimit = "\t";
@@ -720,7 +720,7 @@ namespace AVL_Plus
                 PdfWriter PDFWriter = null;
                 Document PDFdoc = null;
                 PdfPTable header = null;
-                bool goHead = true;
+                bool goAhead = true;
     			int fleetPos = 0;
                 int regCount = 0;
                 string fileN = "";
@@ -734,7 +734,7 @@ namespace AVL_Plus
                         fileSplit = FILE_SPLITTING.noSplit;
                 }
 
-    			while(goHead)
+    			while(goAhead)
     			{
                     
                     string afile = "";
@@ -771,7 +771,7 @@ namespace AVL_Plus
                             MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                             logAdd("Error al sobrescribir el archivo.\r\n");
                             logAdd("Listo (Cancelado por error).\r\n");
-                            WorkSatateForm(false);
+                            WorkStateForm(false);
                             return;
                         }
 
@@ -779,7 +779,7 @@ namespace AVL_Plus
                         if (myParent.stop)
                         {
                             logAdd("Cancelado.\r\n");
-                            WorkSatateForm(false);
+                            WorkStateForm(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -993,12 +993,12 @@ namespace AVL_Plus
                     {
     			        if (fileSplit == FILE_SPLITTING.noSplit || (fileSplit == FILE_SPLITTING.byFleet && !(++fleetPos<accFleets.Length)))
 				        {	// Saliendo del while
-					        goHead = false;
+					        goAhead = false;
 				        }
                     }
                     catch
                     {
-                        goHead = false;
+                        goAhead = false;
                     }
 
                 }
@@ -1026,11 +1026,11 @@ namespace AVL_Plus
                     }
                 }
 				}
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
 		
-		private void execute_action(ref StreamWriter writer,PdfWriter _PDFWriters, ref Document Pdfdoc, FileStream stream, int fileFormat, ref int regCount, suFleet accFleets, float[] cell_width, float fontSize)
+		private void execute_action(ref StreamWriter writer,PdfWriter PDFWriter, ref Document Pdfdoc, FileStream stream, int fileFormat, ref int regCount, suFleet accFleet, float[] cell_width, float fontSize)
 		{
                 Application.DoEvents();
                 if (myParent.stop)
@@ -1043,20 +1043,20 @@ namespace AVL_Plus
                         Pdfdoc.Close();
 
 				   try {
-		            if (_PDFWriters != null)
-			            _PDFWriters.Close();
+		            if (PDFWriter != null)
+			            PDFWriter.Close();
 				   } catch {}
 
                     if (stream != null)
                         stream.Dispose();
 
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
 				}
 				else{
 					string fleetID = "";
-					if (accFleets!=null)
+					if (accFleet!=null)
 					{
-					    fleetID = accFleets.FleetId.ToString();
+					    fleetID = accFleet.FleetId.ToString();
 				    } else {
 					    fleetID = myParent.workFleet ;
 				    }
@@ -1100,33 +1100,32 @@ namespace AVL_Plus
                             Pdfdoc.Close();
 						
 						try {
-						if ( _PDFWriters != null)
-							_PDFWriters.Close();
+						if ( PDFWriter != null)
+							PDFWriter.Close();
 						} catch{}
 
                         if (stream != null)
                             stream.Dispose();
 
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                     }
 				}
 		}
 		
         private string filterToFileName(string str) {
-            string xStr = str;
             /*
              *    \ / : * " < > |
              */
-            xStr = xStr.Replace("*","");
-            xStr = xStr.Replace("|","");
-            xStr = xStr.Replace("\\","");
-            xStr = xStr.Replace(":","");
-            xStr = xStr.Replace("\"","");
-            xStr = xStr.Replace("<","");
-            xStr = xStr.Replace(">","");
-            xStr = xStr.Replace("?","");
-            xStr = xStr.Replace("/","");
-            return xStr;
+            str = str.Replace("*","");
+            str = str.Replace("|","");
+            str = str.Replace("\\","");
+            str = str.Replace(":","");
+            str = str.Replace("\"","");
+            str = str.Replace("<","");
+            str = str.Replace(">","");
+            str = str.Replace("?","");
+            str = str.Replace("/","");
+            return str;
         }
 
 
@@ -1235,7 +1234,7 @@ namespace AVL_Plus
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
                 string File_Name = saveFile.FileName;
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1250,7 +1249,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         return;
                     }
                 }
@@ -1327,7 +1326,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     return;
                 }
                 logAdd(string.Format("Total móviles: {0}.\r\n", (MobileList != null ? MobileList.Length.ToString() : "0")));
@@ -1361,7 +1360,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1385,15 +1384,15 @@ namespace AVL_Plus
                             case 2: // Para acceso (metiendo en la base de datos)
                                 myCommand.CommandText = "INSERT INTO `mList` VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?);";
                                 myCommand.Parameters.Clear();
-                                myCommand.Parameters.AddWithValue("mId", (object)MobileList[i].mId ?? "");
-                                myCommand.Parameters.AddWithValue("mDescription", (object)MobileList[i].mDescription ?? "");
-                                myCommand.Parameters.AddWithValue("mPlaca", (object)MobileList[i].mPlaca ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice", (object)MobileList[i].mDevice ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice_version", (object)MobileList[i].mDevice_version ?? "");
-                                myCommand.Parameters.AddWithValue("mImei", (object)MobileList[i].mImei ?? "");
-                                myCommand.Parameters.AddWithValue("mPhoneNumber", (object)MobileList[i].mPhoneNumber ?? "");
+                                myCommand.Parameters.AddWithValue("mId", MobileList[i].mId ?? "");
+                                myCommand.Parameters.AddWithValue("mDescription", MobileList[i].mDescription ?? "");
+                                myCommand.Parameters.AddWithValue("mPlaca", MobileList[i].mPlaca ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice", MobileList[i].mDevice ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice_version", MobileList[i].mDevice_version ?? "");
+                                myCommand.Parameters.AddWithValue("mImei", MobileList[i].mImei ?? "");
+                                myCommand.Parameters.AddWithValue("mPhoneNumber", MobileList[i].mPhoneNumber ?? "");
                                 myCommand.Parameters.AddWithValue("mDriverId", MobileList[i].mDriverId.ToString());
-                                myCommand.Parameters.AddWithValue("mActivo", (object)MobileList[i].mActivo ?? "");
+                                myCommand.Parameters.AddWithValue("mActivo", MobileList[i].mActivo ?? "");
                                 myCommand.ExecuteNonQuery();
                                 break;
                             case 3: // Para PDF
@@ -1451,7 +1450,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1508,7 +1507,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
         #endregion
@@ -1564,7 +1563,7 @@ namespace AVL_Plus
             {
                 string File_Name = saveFile.FileName;
 
-                WorkSatateForm(true);
+                WorkStateForm(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1579,7 +1578,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         return;
                     }
                 }
@@ -1675,7 +1674,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     return;
                 }
 
@@ -1709,7 +1708,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    WorkStateForm(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1793,26 +1792,26 @@ namespace AVL_Plus
                             case 2: // Para acceso (metiendo en la base de datos)
                                 myCommand.CommandText = "INSERT INTO `offline_mList` VALUES (?, ?, " + (privUser ? "?, " : "") + "?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?);";
                                 myCommand.Parameters.Clear();
-                                myCommand.Parameters.AddWithValue("mId", (object)offMbls[i].mId ?? "");
+                                myCommand.Parameters.AddWithValue("mId", offMbls[i].mId ?? "");
                                 myCommand.Parameters.AddWithValue("mIdFleet", offMbls[i].mIdFleet.ToString());
                                 if (privUser)
-                                    myCommand.Parameters.AddWithValue("mFleetName", (object)myDb.getFleet_name(offMbls[i].mIdFleet.ToString()) ?? "");
-                                myCommand.Parameters.AddWithValue("mDescription", (object)offMbls[i].mDescription ?? "");
-                                myCommand.Parameters.AddWithValue("mPlaca", (object)offMbls[i].mPlaca ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice", (object)offMbls[i].mDevice ?? "");
-                                myCommand.Parameters.AddWithValue("mDevice_version", (object)offMbls[i].mDevice_version ?? "");
-                                myCommand.Parameters.AddWithValue("mImei", (object)offMbls[i].mImei ?? "");
-                                myCommand.Parameters.AddWithValue("mPhoneNumber", (object)offMbls[i].mPhoneNumber ?? "");
+                                    myCommand.Parameters.AddWithValue("mFleetName", myDb.getFleet_name(offMbls[i].mIdFleet.ToString()) ?? "");
+                                myCommand.Parameters.AddWithValue("mDescription", offMbls[i].mDescription ?? "");
+                                myCommand.Parameters.AddWithValue("mPlaca", offMbls[i].mPlaca ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice", offMbls[i].mDevice ?? "");
+                                myCommand.Parameters.AddWithValue("mDevice_version", offMbls[i].mDevice_version ?? "");
+                                myCommand.Parameters.AddWithValue("mImei", offMbls[i].mImei ?? "");
+                                myCommand.Parameters.AddWithValue("mPhoneNumber", offMbls[i].mPhoneNumber ?? "");
                                 myCommand.Parameters.AddWithValue("mDriverId", offMbls[i].mDriverId.ToString());
                                 myCommand.Parameters.AddWithValue("mDriverName", drName);
                                 myCommand.Parameters.AddWithValue("mProfile", offMbls[i].mProfile.ToString());
-                                myCommand.Parameters.AddWithValue("mProfileDescr", (object)(myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "") ?? "");
-                                myCommand.Parameters.AddWithValue("mActivo", (object)offMbls[i].mActivo ?? "");
-                                myCommand.Parameters.AddWithValue("mContactName", (object)offMbls[i].mContactName ?? "");
-                                myCommand.Parameters.AddWithValue("mContactNit", (object)offMbls[i].mContactNit ?? "");
-                                myCommand.Parameters.AddWithValue("mContactAddress", (object)offMbls[i].mContactAddress ?? "");
-                                myCommand.Parameters.AddWithValue("mContactEmail", (object)offMbls[i].mContactEmail ?? "");
-                                myCommand.Parameters.AddWithValue("mContactPhoneNumber", (object)offMbls[i].mContactPhoneNumber ?? "");
+                                myCommand.Parameters.AddWithValue("mProfileDescr", (myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "") ?? "");
+                                myCommand.Parameters.AddWithValue("mActivo", offMbls[i].mActivo ?? "");
+                                myCommand.Parameters.AddWithValue("mContactName", offMbls[i].mContactName ?? "");
+                                myCommand.Parameters.AddWithValue("mContactNit", offMbls[i].mContactNit ?? "");
+                                myCommand.Parameters.AddWithValue("mContactAddress", offMbls[i].mContactAddress ?? "");
+                                myCommand.Parameters.AddWithValue("mContactEmail", offMbls[i].mContactEmail ?? "");
+                                myCommand.Parameters.AddWithValue("mContactPhoneNumber", offMbls[i].mContactPhoneNumber ?? "");
                                 myCommand.ExecuteNonQuery();
                                 break;
                             case 3: // Para PDF
@@ -1827,7 +1826,7 @@ namespace AVL_Plus
 
                                 table.AddCell(new Phrase(Convert.ToString(offMbls[i].mPhoneNumber), myFont));
                                 table.AddCell(new Phrase(offMbls[i].mDriverId.ToString(), myFont));
-                                table.AddCell(new Phrase(drName.ToString(), myFont));
+                                table.AddCell(new Phrase(drName, myFont));
                                 table.AddCell(new Phrase(offMbls[i].mProfile.ToString(), myFont));
                                 table.AddCell(new Phrase((myParent.myCfg.mobileProfiles.Length > offMbls[i].mProfile ? myParent.myCfg.mobileProfiles[offMbls[i].mProfile] : "").ToString(), myFont));
 
@@ -1880,7 +1879,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkSatateForm(false);
+                        WorkStateForm(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1937,7 +1936,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkSatateForm(false);
+                WorkStateForm(false);
             }
         }
         #endregion
