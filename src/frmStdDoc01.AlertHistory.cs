@@ -77,7 +77,7 @@ namespace AVL_Plus
 
             System.String fileSelected = saveFile.FileName;
 
-            WorkSatateForm(true);
+            setWorkingState(true);
             logClear();
 
             logAdd("Preparando archivos para la operación.\r\n");
@@ -92,7 +92,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ex.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -169,7 +169,7 @@ namespace AVL_Plus
                 logAdd("Cancelado");
                 if (conn != null) conn.Close();
                 if (fs != null) fs.Dispose();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -202,7 +202,7 @@ namespace AVL_Plus
                             if (fs!=null) fs.Dispose();
                             break;
                     }
-                    this.WorkSatateForm(false);
+                    this.setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -273,7 +273,7 @@ namespace AVL_Plus
                             if (fs!=null) fs.Dispose();
                             break;
                     }
-                    this.WorkSatateForm(false);
+                    this.setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -309,7 +309,7 @@ namespace AVL_Plus
                                     if (fs!=null) fs.Dispose();
                                     break;
                             }
-                            this.WorkSatateForm(false);
+                            this.setWorkingState(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -427,7 +427,7 @@ namespace AVL_Plus
                 }
             }
 
-            this.WorkSatateForm(false);
+            this.setWorkingState(false);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace AVL_Plus
 
             string myFilePath = sfd.FileName;
 
-            WorkSatateForm(true);
+            setWorkingState(true);
 
             logClear();
             logAdd("Preparando archivos para la operación.\r\n");
@@ -115,7 +115,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ex.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -214,7 +214,7 @@ namespace AVL_Plus
                     fs.Dispose();
                 if (AdoAccessConnection != null)
                     AdoAccessConnection.Close();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -272,7 +272,7 @@ namespace AVL_Plus
                         default:
                         break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -354,7 +354,7 @@ namespace AVL_Plus
                         default:
                             break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -438,7 +438,7 @@ namespace AVL_Plus
                                     default:
                                         break;
                                 }
-                                WorkSatateForm(false);
+                                setWorkingState(false);
                                 myParent.stop = false;
                                 myDb.stop = false;
                                 return;
@@ -643,7 +643,7 @@ namespace AVL_Plus
                 }
             }
 
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
         #endregion
     }

@@ -633,7 +633,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al iniciar archivo de totales.\r\n\r\n" + ex.Message);
                     logAdd("Error al iniciar la estadística.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -804,7 +804,7 @@ namespace AVL_Plus
                                             MessageBox.Show("Error al registrar los totales.\r\nConsulte a su proveedor de servicio AVL.");
                                             logAdd("Error al registrar la estadística.\r\n");
                                             logAdd("Listo (Cancelado por error).\r\n");
-                                            WorkSatateForm(false);
+                                            setWorkingState(false);
                                             return;
                                         }
                                         ingSum += ingresos;
@@ -816,7 +816,7 @@ namespace AVL_Plus
                                         MessageBox.Show("Error al registrar los totales.\r\nConsulte a su proveedor de servicio AVL.");
                                         logAdd("Error al registrar la estadística.\r\n");
                                         logAdd("Listo (Cancelado por error).\r\n");
-                                        WorkSatateForm(false);
+                                        setWorkingState(false);
                                         return;
                                     }
                                 }
@@ -860,7 +860,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo de totales.\r\n" + ex.Message);
                         logAdd("Error al sobrescribir el archivo de totales.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         return;
                     }
 

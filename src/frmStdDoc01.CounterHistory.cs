@@ -99,7 +99,7 @@ namespace AVL_Plus
 				return;
 			}
 			string fileName = saveFileDialog.FileName;
-			this.WorkSatateForm(true);
+			this.setWorkingState(true);
 			this.logClear();
 			this.logAdd("Preparando archivos para la operación.\r\n");
 			if (File.Exists(fileName))
@@ -113,7 +113,7 @@ namespace AVL_Plus
 					MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ex.Message);
 					this.logAdd("Error al sobrescribir el archivo.\r\n");
 					this.logAdd("Listo (Cancelado por error).\r\n");
-					this.WorkSatateForm(false);
+					this.setWorkingState(false);
 					return;
 				}
 			}
@@ -207,7 +207,7 @@ namespace AVL_Plus
 				{
 					fileStream.Dispose();
 				}
-				this.WorkSatateForm(false);
+				this.setWorkingState(false);
 				return;
 			}
 			this.logAdd("Móviles a consultar " + this.chklistMovilesOrFleets.CheckedItems.Count.ToString() + ".\r\n");
@@ -250,7 +250,7 @@ namespace AVL_Plus
 						}
 						break;
 					}
-					this.WorkSatateForm(false);
+					this.setWorkingState(false);
 					this.myParent.stop = false;
 					this.myDb.stop = false;
 					return;
@@ -348,7 +348,7 @@ namespace AVL_Plus
 						}
 						break;
 					}
-					this.WorkSatateForm(false);
+					this.setWorkingState(false);
 					this.myParent.stop = false;
 					this.myDb.stop = false;
 					return;
@@ -395,7 +395,7 @@ namespace AVL_Plus
 								}
 								break;
 							}
-							this.WorkSatateForm(false);
+							this.setWorkingState(false);
 							this.myParent.stop = false;
 							this.myDb.stop = false;
 							return;
@@ -602,7 +602,7 @@ namespace AVL_Plus
 					MessageBox.Show(string.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", ex4.Message));
 				}
 			}
-			this.WorkSatateForm(false);
+			this.setWorkingState(false);
 		}
 	}
 }

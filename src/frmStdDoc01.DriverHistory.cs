@@ -88,7 +88,7 @@ namespace AVL_Plus
             string fN = dlg.FileName;
 
             // Se cambia el estado de la forma.
-            WorkSatateForm(true);
+            setWorkingState(true);
 
             // Limpiando el log.
             logClear();
@@ -106,7 +106,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ee.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -219,7 +219,7 @@ namespace AVL_Plus
                 logAdd("Cancelado");
                 if (accessConexion != null) accessConexion.Close();
                 if (fs != null) fs.Dispose();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -262,7 +262,7 @@ namespace AVL_Plus
                             break;
                     }
 
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -357,7 +357,7 @@ namespace AVL_Plus
                             break;
                     }
 
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -404,7 +404,7 @@ namespace AVL_Plus
                                     break;
                             }
 
-                            WorkSatateForm(false);
+                            setWorkingState(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -554,7 +554,7 @@ namespace AVL_Plus
                 }
             }
 
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
     }
 }

@@ -264,7 +264,7 @@ namespace AVL_Plus
             string fileToSave = saveFileDialog1.FileName;
 
             //Preparar todo para el envío de información.
-            WorkSatateForm(true);
+            setWorkingState(true);
             logClear();
 
             //Abrir la base de datos y la tabla a usar.
@@ -280,7 +280,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + ex.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -395,7 +395,7 @@ namespace AVL_Plus
                 logAdd("Cancelado");
                 if (MyConnection != null) MyConnection.Close();
                 if (fs != null) fs.Dispose();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -435,7 +435,7 @@ namespace AVL_Plus
                             if (fs != null) fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -536,7 +536,7 @@ namespace AVL_Plus
                             if (fs != null) fs.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -574,7 +574,7 @@ namespace AVL_Plus
                                     if (fs != null) fs.Dispose();
                                     break;
                             }
-                            WorkSatateForm(false);
+                            setWorkingState(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -762,7 +762,7 @@ namespace AVL_Plus
                     MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", ex.Message));
                 }
             }
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace AVL_Plus
             ((historyBase)history).fileBaseName = myDialog.FileName;
 
             // BEGIN PARAMETER CONFIGURATION FOR HISTORY
-            WorkSatateForm(true);
+            setWorkingState(true);
             logClear();
 
             //using TimeZone configuration
@@ -102,7 +102,7 @@ namespace AVL_Plus
                 catch
                 {
                     logAdd(string.Format("Error al obtener información de flota"));
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     this.myParent.stop = false;
                     this.myDb.stop = false;
                     return;
@@ -172,7 +172,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + err.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         return;
                     }
                     Application.DoEvents();
@@ -180,7 +180,7 @@ namespace AVL_Plus
                     {
                         logAdd("Cancelado.\r\n");
                         //switch off flags for manual stop
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         this.myParent.stop = false;
                         this.myDb.stop = false;
                         return;
@@ -287,7 +287,7 @@ namespace AVL_Plus
                         if (pdfDocument != null) pdfDocument.Close();
                         if (historyFileStream != null) historyFileStream.Dispose();
                         //switch off flags for manual stop
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         this.myParent.stop = false;
                         this.myDb.stop = false;
                         return;
@@ -330,7 +330,7 @@ namespace AVL_Plus
                             if (pdfDocument != null) pdfDocument.Close();
                             if (historyFileStream != null) historyFileStream.Dispose();
                             //switch off flags for manual stop
-                            WorkSatateForm(false);
+                            setWorkingState(false);
                             this.myParent.stop = false;
                             this.myDb.stop = false;
                             return;
@@ -482,7 +482,7 @@ namespace AVL_Plus
                         if (pdfDocument != null) pdfDocument.Close();
                         if (historyFileStream != null) historyFileStream.Dispose();
 						//switch off flags for manual stop
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         this.myParent.stop = false;
                         this.myDb.stop = false;
                         return;
@@ -544,7 +544,7 @@ namespace AVL_Plus
             }
 
             //cleaning up & closing
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
     }
 }

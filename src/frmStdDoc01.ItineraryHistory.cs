@@ -56,7 +56,7 @@ namespace AVL_Plus
             String _fileName =  sfdOutPath.FileName;
             String _fileNameStat =  sfdOutPath.FileName.Insert(_fileName.Length - 4, "(resumen)");
 
-            WorkSatateForm(true);
+            setWorkingState(true);
 
             logClear();
             logAdd("Preparando archivos para la operación.\r\n");
@@ -73,7 +73,7 @@ namespace AVL_Plus
                     logAdd("Error al sobrescribir el archivo.\r\n");
 
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
 
                     return;
                 }
@@ -98,7 +98,7 @@ namespace AVL_Plus
                     fsOutFile.Dispose();
 
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
 
                     return;
                 }
@@ -148,7 +148,7 @@ namespace AVL_Plus
                 swOutFile.Close();
                 fsOutFile.Dispose();
 
-                WorkSatateForm(false);
+                setWorkingState(false);
                 myParent.stop = false;
                 myDb.stop = false;
             }
@@ -176,7 +176,7 @@ namespace AVL_Plus
 
                         if (runStatSummary) myDb.itStatDelete();
 
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
 
@@ -215,7 +215,7 @@ namespace AVL_Plus
 
                         if (runStatSummary) myDb.itStatDelete();
 
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
 
@@ -245,7 +245,7 @@ namespace AVL_Plus
 
                                 if (runStatSummary) myDb.itStatDelete();
 
-                                WorkSatateForm(false);
+                                setWorkingState(false);
                                 myParent.stop = false;
                                 myDb.stop = false;
 
@@ -351,7 +351,7 @@ namespace AVL_Plus
 
                                         if (runStatSummary) myDb.itStatDelete();
 
-                                        WorkSatateForm(false);
+                                        setWorkingState(false);
                                         myParent.stop = false;
                                         myDb.stop = false;
 
@@ -492,7 +492,7 @@ namespace AVL_Plus
                                         fsOutFile.Dispose();
 
                                         logAdd("Listo (Cancelado por error).\r\n");
-                                        WorkSatateForm(false);
+                                        setWorkingState(false);
 
                                         return;
 
@@ -528,7 +528,7 @@ namespace AVL_Plus
                             logAdd("Error al sobrescribir el archivo de resumen estadístico.\r\n");
 
                             logAdd("Listo (Cancelado por error).\r\n");
-                            WorkSatateForm(false);
+                            setWorkingState(false);
 
                             return;
                         }
@@ -606,7 +606,7 @@ namespace AVL_Plus
                 DiagBox.ShowDialog(this);
                 DiagBox.Dispose();
 
-                WorkSatateForm(false);
+                setWorkingState(false);
             }
         }
 

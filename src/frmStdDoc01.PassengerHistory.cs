@@ -72,7 +72,7 @@ namespace AVL_Plus
             {
                 string fileRoute_doc = saveFile.FileName;
                 string fileRoute_itStat = fileRoute_doc.Insert(fileRoute_doc.Length - 4, "(totales)");
-                WorkSatateForm(true);
+                setWorkingState(true);
                 logClear();
                 logAdd("Preparando archivos para la operación.\r\n");
                 if (File.Exists(fileRoute_doc))
@@ -86,7 +86,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al reescribir el archivo.\r\n" + err.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         return;
                     }
                 }
@@ -110,7 +110,7 @@ namespace AVL_Plus
                                     logAdd("Error al iniciar la estadística.\r\n");
                                     logAdd("Listo (Cancelado por error).\r\n");
                                     stream.Dispose();
-                                    WorkSatateForm(false);
+                                    setWorkingState(false);
                                     return;
                                 }
                             }
@@ -179,7 +179,7 @@ namespace AVL_Plus
                     logAdd("Cancelado");
                     if (stream != null) stream.Dispose();
                     if (myConn != null) myConn.Close();
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
                 logAdd("Móviles a consultar " + chklistMovilesOrFleets.CheckedItems.Count.ToString() + ".\r\n");
@@ -208,7 +208,7 @@ namespace AVL_Plus
                                 if (stream != null) stream.Dispose();
                                 break;
                         }
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -285,7 +285,7 @@ namespace AVL_Plus
                                 break;
                         }
                         if (sumControl) myDb.passengerStatDelete();
-                        WorkSatateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -320,7 +320,7 @@ namespace AVL_Plus
                                         break;
                                 }
                                 if (sumControl) myDb.passengerStatDelete();
-                                WorkSatateForm(false);
+                                setWorkingState(false);
                                 myParent.stop = false;
                                 myDb.stop = false;
                                 return;
@@ -464,7 +464,7 @@ namespace AVL_Plus
                                     logAdd("Listo (Cancelado por error).\r\n");
                                     if (stream != null) stream.Dispose();
                                     if (myConn != null) myConn.Close();
-                                    WorkSatateForm(false);
+                                    setWorkingState(false);
                                     return;
                                 }
                                 globalIngresos = globalIngresos + door_ingresos;
@@ -484,7 +484,7 @@ namespace AVL_Plus
                                 logAdd("Listo (Cancelado por error).\r\n");
                                 if (stream != null) stream.Dispose();
                                 if (myConn != null) myConn.Close();
-                                WorkSatateForm(false);
+                                setWorkingState(false);
                                 return;
                             }
                         }
@@ -514,7 +514,7 @@ namespace AVL_Plus
                                     MessageBox.Show("Error al sobrescribir el archivo de totales.\r\n" + err.Message);
                                     logAdd("Error al sobrescribir el archivo de totales.\r\n");
                                     logAdd("Listo (Cancelado por error).\r\n");
-                                    WorkSatateForm(false);
+                                    setWorkingState(false);
                                     return;
                                 }
                             }
@@ -600,7 +600,7 @@ namespace AVL_Plus
                     }
                 }
             }
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
     }
 }

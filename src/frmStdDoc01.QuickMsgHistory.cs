@@ -77,7 +77,7 @@ namespace AVL_Plus
 
             string fullPath = sfd.FileName;
 
-            WorkSatateForm(true);
+            setWorkingState(true);
             logClear();
             logAdd("Preparando archivos para la operación.\r\n");
 
@@ -92,7 +92,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + e.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -199,7 +199,7 @@ namespace AVL_Plus
                 logAdd("Cancelado");
                 if (fstream != null) fstream.Dispose();
                 if (conP != null) conP.Close();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -237,7 +237,7 @@ namespace AVL_Plus
                             break;
                     }
 
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -308,7 +308,7 @@ namespace AVL_Plus
                             break;
                     }
 
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -353,7 +353,7 @@ namespace AVL_Plus
                                             break;
                                     }
 
-                                    WorkSatateForm(false);
+                                    setWorkingState(false);
                                     myParent.stop = false;
                                     myDb.stop = false;
                                     return;
@@ -536,7 +536,7 @@ namespace AVL_Plus
                 }
             }
 
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
 
         private void splitcMain_Panel1_Paint(object sender, PaintEventArgs e)

@@ -87,7 +87,7 @@ namespace AVL_Plus
 
             string filename = sf.FileName;
 
-            WorkSatateForm(true);
+            setWorkingState(true);
 
             logClear();
             logAdd("Preparando archivos para la operación.\r\n");
@@ -103,7 +103,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al sobrescribir el archivo.\r\n" + e.Message);
                     logAdd("Error al sobrescribir el archivo.\r\n");
                     logAdd("Listo (Cancelado por error).\r\n");
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     return;
                 }
             }
@@ -203,7 +203,7 @@ namespace AVL_Plus
                     mstream.Dispose();
                 if (accessConnection != null)
                     accessConnection.Close();
-                WorkSatateForm(false);
+                setWorkingState(false);
                 return;
             }
 
@@ -246,7 +246,7 @@ namespace AVL_Plus
                                 mstream.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -331,7 +331,7 @@ namespace AVL_Plus
                                 mstream.Dispose();
                             break;
                     }
-                    WorkSatateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -391,7 +391,7 @@ namespace AVL_Plus
                                                 mstream.Dispose();
                                             break;
                                     }
-                                    WorkSatateForm(false);
+                                    setWorkingState(false);
                                     myParent.stop = false;
                                     myDb.stop = false;
                                     return;
@@ -557,7 +557,7 @@ namespace AVL_Plus
             }
 
 
-            WorkSatateForm(false);
+            setWorkingState(false);
         }
 
     }

@@ -757,7 +757,7 @@ namespace AVL_Plus
             }
         }
 
-        private void WorkSatateForm(bool enabled)
+        private void setWorkingState(bool enabled)
         {
             btnCancel.Visible = enabled;
             btnRunKML.Enabled = !enabled;
