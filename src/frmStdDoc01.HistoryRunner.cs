@@ -21,11 +21,11 @@ namespace AVL_Plus
 {
     public partial class frmStdDoc01 : System.Windows.Forms.Form
     {
-        private void runHistory(object history)
+        private void runHistory(historyBase history)
         {
             // INITIALIZING FILENAME
             SaveFileDialog myDialog = new SaveFileDialog();
-            switch (((historyBase)history).fileFormat)
+            switch (history.fileFormat)
             {
                 case FILE_FORMATS.csv:
                     myDialog.Filter = "Archivo de texto de Excel (*.csv)|*.csv|Todos los archivos (*.*)|*.*";
@@ -42,9 +42,9 @@ namespace AVL_Plus
                 default:
                     break;
             }
-            string base_name = ((historyBase)history).fileBaseName;
+            string base_name = history.fileBaseName;
             myDialog.FileName = String.Format("{0}.{1}",
-                ((historyBase)history).fileBaseName,
+                history.fileBaseName,
                 myDialog.DefaultExt);
             myDialog.RestoreDirectory = true;
             myDialog.AddExtension = true;
@@ -65,7 +65,7 @@ namespace AVL_Plus
                     return;
                 }
             }
-            ((historyBase)history).fileBaseName = myDialog.FileName;
+            history.fileBaseName = myDialog.FileName;
 
             // BEGIN PARAMETER CONFIGURATION FOR HISTORY
             setWorkingState(true);
@@ -85,10 +85,10 @@ namespace AVL_Plus
                 }
                 logAdd(string.Format("Total flotas: {0}.\r\n", (fleets != null ? fleets.Length.ToString() : "0")));
 
-                if (this.rbSplitByMonth.Checked) ((historyBase)history).fileSplitting = FILE_SPLITTING.byMonth;
-                else if (this.rbSplitByDay.Checked) ((historyBase)history).fileSplitting = FILE_SPLITTING.byDay;
-                else if (this.rbSplitByFleet.Checked) ((historyBase)history).fileSplitting = FILE_SPLITTING.byFleet;
-                else ((historyBase)history).fileSplitting = FILE_SPLITTING.noSplit;
+                if (this.rbSplitByMonth.Checked) history.fileSplitting = FILE_SPLITTING.byMonth;
+                else if (this.rbSplitByDay.Checked) history.fileSplitting = FILE_SPLITTING.byDay;
+                else if (this.rbSplitByFleet.Checked) history.fileSplitting = FILE_SPLITTING.byFleet;
+                else history.fileSplitting = FILE_SPLITTING.noSplit;
             }
             else
             { //one fleet mode
@@ -107,11 +107,11 @@ namespace AVL_Plus
                     this.myDb.stop = false;
                     return;
                 }
-                ((historyBase)history).fileSplitting = FILE_SPLITTING.noSplit;
+                history.fileSplitting = FILE_SPLITTING.noSplit;
             }
 
             //filling history data
-            ((historyBase)history).isLocalDateTime = this.chkboxTimeZone.Checked;
+            history.isLocalDateTime = this.chkboxTimeZone.Checked;
 
             DateTime initialDate = dtpFechaInicio.Value;
             DateTime finalDate = dtpFechaFinal.Value;
@@ -132,21 +132,21 @@ namespace AVL_Plus
             {
                 //updating for monthly queries
                 string DateConcatenadeForFileName = "";
-                if (((historyBase)history).fileSplitting == FILE_SPLITTING.byMonth)
+                if (history.fileSplitting == FILE_SPLITTING.byMonth)
                     DateConcatenadeForFileName = string.Format("_{0}-{1:00}", bufferingDate.Year, bufferingDate.Month);
-                else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byDay)
+                else if (history.fileSplitting == FILE_SPLITTING.byDay)
                     DateConcatenadeForFileName = string.Format("_{0}-{1:00}-{2:00}", bufferingDate.Year, bufferingDate.Month, bufferingDate.Day);
-                else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byFleet)
+                else if (history.fileSplitting == FILE_SPLITTING.byFleet)
                 {
                     if (fleets.Length > 0)
                         DateConcatenadeForFileName = string.Format("_{0}", filterToFileName(fleets[current_fleetIndex].f_name));
                 }
 
-                current_filename = ((historyBase)history).fileBaseName.Insert(((historyBase)history).fileBaseName.Length - 4, DateConcatenadeForFileName);
+                current_filename = history.fileBaseName.Insert(history.fileBaseName.Length - 4, DateConcatenadeForFileName);
                 if (System.IO.File.Exists(current_filename))
                 {
                     bool buce = false;
-                    if (this.chkRewrite.Checked || ((historyBase)history).fileSplitting == FILE_SPLITTING.noSplit)
+                    if (this.chkRewrite.Checked || history.fileSplitting == FILE_SPLITTING.noSplit)
                     {
                         buce = true;
                     }
@@ -196,13 +196,13 @@ namespace AVL_Plus
                 float[] widths = null;
                 string[] headers = null;
 
-                switch (((historyBase)history).fileFormat)
+                switch (history.fileFormat)
                 {
                     case FILE_FORMATS.csv:
                         myStreamWriter = new System.IO.StreamWriter(historyFileStream, System.Text.Encoding.Unicode);
-                        headers = ((historyBase)history).HeaderFields;
+                        headers = history.HeaderFields;
 
-                        if (((historyBase)history).historyType == HISTORY_TYPES.counter&& this.chkboxSumCont.Checked)
+                        if (history.historyType == HISTORY_TYPES.counter&& this.chkboxSumCont.Checked)
                         {
                             string[] headersDelta = new string[headers.Length - 3];
                             int indexDelta = 0;
@@ -214,7 +214,7 @@ namespace AVL_Plus
                             headers = headersDelta;
                         }
 
-                        myStreamWriter.WriteLine(((historyBase)history).get_csvHeaderLine(headers));
+                        myStreamWriter.WriteLine(history.get_csvHeaderLine(headers));
                         break;
                     case FILE_FORMATS.pdf:
                         pdfDocument = new iTextSharp.text.Document(PageSize.A4.Rotate());
@@ -222,10 +222,10 @@ namespace AVL_Plus
                         pdfWriter = iTextSharp.text.pdf.PdfWriter.GetInstance(pdfDocument, historyFileStream);
 
                         pdfDocument.Open();
-                        headers = ((historyBase)history).HeaderFields;
-                        widths = ((historyBase)history).HeaderSizes;
+                        headers = history.HeaderFields;
+                        widths = history.HeaderSizes;
 
-                        if (((historyBase)history).historyType == HISTORY_TYPES.counter && this.chkboxSumCont.Checked)
+                        if (history.historyType == HISTORY_TYPES.counter && this.chkboxSumCont.Checked)
                         {
                             string[] headersDelta = new string[headers.Length - 3];
                             float[] widthsDelta = new float[widths.Length - 3];
@@ -246,7 +246,7 @@ namespace AVL_Plus
                         for (int a = 0; a < headers.Length; a++)
                         {
                             iTextSharp.text.Font fontCampo = new iTextSharp.text.Font();
-                            fontCampo.Size = ((historyBase)history).fontSize;
+                            fontCampo.Size = history.fontSize;
                             pdfTable.AddCell(new iTextSharp.text.Phrase(string.Format("{0}", headers[a]), fontCampo));
                         }
                         pdfTable.DefaultCell.BackgroundColor = null;
@@ -255,28 +255,28 @@ namespace AVL_Plus
                     case FILE_FORMATS.kml:
                         myStreamWriter = new System.IO.StreamWriter(historyFileStream, System.Text.Encoding.UTF8);
 
-                        myStreamWriter.WriteLine(((historyBase)history).kml_header(base_name));
+                        myStreamWriter.WriteLine(history.kml_header(base_name));
                         break;
                     default:
                         break;
                 }
                 DateTime final = finalDate;
-                if (((historyBase)history).fileSplitting == FILE_SPLITTING.byMonth)
+                if (history.fileSplitting == FILE_SPLITTING.byMonth)
                     final = new DateTime(bufferingDate.Year, bufferingDate.Month, 1).AddMonths(1).AddSeconds(-1);
-                else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byDay)
+                else if (history.fileSplitting == FILE_SPLITTING.byDay)
                     final = bufferingDate.AddDays(1).AddSeconds(-1);
                 DateTime initial = initialDate > bufferingDate ? initialDate : bufferingDate;
                 DateTime real_final = finalDate > final ? final : finalDate;
-                if (!((historyBase)history).isLocalDateTime)
+                if (!history.isLocalDateTime)
                 {
                     initial = DateTime.SpecifyKind(initial, DateTimeKind.Utc);
                     real_final = DateTime.SpecifyKind(real_final, DateTimeKind.Utc);
                 }
 
-                ((historyBase)history).mobiles = null;
+                history.mobiles = null;
 
                 //in case of one fleet asking by month or day, must do one single cicle
-                for (int current_fleet = (((historyBase)history).fileSplitting == FILE_SPLITTING.byFleet ? current_fleetIndex : 0); current_fleet < (((historyBase)history).fileSplitting == FILE_SPLITTING.byFleet ? current_fleetIndex + 1 : fleets.Length); current_fleet++)
+                for (int current_fleet = (history.fileSplitting == FILE_SPLITTING.byFleet ? current_fleetIndex : 0); current_fleet < (history.fileSplitting == FILE_SPLITTING.byFleet ? current_fleetIndex + 1 : fleets.Length); current_fleet++)
                 {
                     Application.DoEvents();
                     if (this.myParent.stop)
@@ -296,7 +296,7 @@ namespace AVL_Plus
                     {
                         if (this.myParent.multiFleetMode)
                         {
-                            ((historyBase)history).mobiles = myDb.wService.GetMobiles2(string.Format("{0}", fleets[current_fleet].FleetId));
+                            history.mobiles = myDb.wService.GetMobiles2(string.Format("{0}", fleets[current_fleet].FleetId));
                         }
                         else
                         {
@@ -309,7 +309,7 @@ namespace AVL_Plus
                                 {
                                     mobs[i] = (suMobile)this.chklistMovilesOrFleets.CheckedItems[i];
                                 }
-                                ((historyBase)history).mobiles = mobs;
+                                history.mobiles = mobs;
                             }
                         }
                     }
@@ -320,7 +320,7 @@ namespace AVL_Plus
                             MessageBox.Show("Error al obtener los móviles de la flota.\r\n" + ex.Message);
                             logAdd("Error al obtener los móviles de la flota.\r\n");
                         }
-                        ((historyBase)history).mobiles = null;
+                        history.mobiles = null;
                         Application.DoEvents();
                         if (this.myParent.stop)
                         {
@@ -336,13 +336,13 @@ namespace AVL_Plus
                             return;
                         }
                     }
-                    if (((historyBase)history).mobiles == null || ((historyBase)history).mobiles.Length == 0) continue;
+                    if (history.mobiles == null || history.mobiles.Length == 0) continue;
 
                     logAdd(string.Format("{0} ({1} - {2})\r\n", fleets[current_fleet].f_name, initial, real_final));
 
-                    suMobile[] mobiles = ((historyBase)history).mobiles;
+                    suMobile[] mobiles = history.mobiles;
 
-                    switch (((historyBase)history).historyType)
+                    switch (history.historyType)
                     {
                         case HISTORY_TYPES.itinerary:
                             myDb.syncGroups(fleets[current_fleet].FleetId.ToString());
@@ -356,16 +356,16 @@ namespace AVL_Plus
                             history = myItHist;
                             break;
                         case HISTORY_TYPES.events:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyEvHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyEvHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.kml)
+                            else if (history.fileFormat == FILE_FORMATS.kml)
                             {
                                 myStreamWriter.WriteLine(string.Format("<Folder><name>{0} ({1})</name>",
                                     myParent.kml_filter(fleets[current_fleet].f_name),
@@ -375,60 +375,60 @@ namespace AVL_Plus
                             }
                             break;
                         case HISTORY_TYPES.alerts:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyAlertHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyAlertHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.driver:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyDriverHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyDriverHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.counter:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyCounterHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyCounterHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    widths, ((historyBase)history).fontSize);
+                                    widths, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.passenger:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
-                                runMyPassengerHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter, ((historyBase)history).fileBaseName);
+                                runMyPassengerHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter, history.fileBaseName);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyPassengerHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.can_reader:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyCANReaderHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyCANReaderHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.kml)
+                            else if (history.fileFormat == FILE_FORMATS.kml)
                             {
                                 myStreamWriter.WriteLine(string.Format("<Folder><name>{0} ({1})</name>",
                                     myParent.kml_filter(fleets[current_fleet].f_name),
@@ -438,37 +438,37 @@ namespace AVL_Plus
                             }
                             break;
                         case HISTORY_TYPES.mobile_status:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyStatusHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyStatusHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.services:
                             myDb.syncDrivers(fleets[current_fleet].FleetId.ToString());
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyServiceHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyServiceHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         case HISTORY_TYPES.quick_msg:
-                            if (((historyBase)history).fileFormat == FILE_FORMATS.csv)
+                            if (history.fileFormat == FILE_FORMATS.csv)
                             {
                                 runMyQuickMsgHistoryCSV(ref mobiles, initial, real_final, ref myStreamWriter);
                             }
-                            else if (((historyBase)history).fileFormat == FILE_FORMATS.pdf)
+                            else if (history.fileFormat == FILE_FORMATS.pdf)
                             {
                                 runMyQuickMsgHistoryPDF(ref mobiles, initial, real_final, ref pdfDocument,
-                                    ((historyBase)history).HeaderSizes, ((historyBase)history).fontSize);
+                                    history.HeaderSizes, history.fontSize);
                             }
                             break;
                         default:
@@ -489,9 +489,9 @@ namespace AVL_Plus
                     }
                 }
 				// END OF EACH FLEET
-                if (((historyBase)history).fileFormat == FILE_FORMATS.kml)
+                if (history.fileFormat == FILE_FORMATS.kml)
                 {
-                    myStreamWriter.WriteLine(((historyBase)history).kml_footer());
+                    myStreamWriter.WriteLine(history.kml_footer());
                 }
 
                 //finishing the file and connections
@@ -499,12 +499,12 @@ namespace AVL_Plus
                 if (pdfDocument != null) pdfDocument.Close();
                 if (historyFileStream != null) historyFileStream.Dispose();
 
-                if (((historyBase)history).fileSplitting == FILE_SPLITTING.byMonth)
+                if (history.fileSplitting == FILE_SPLITTING.byMonth)
                     bufferingDate = new DateTime(bufferingDate.Year, bufferingDate.Month, 1).AddMonths(1);
-                else if (((historyBase)history).fileSplitting == FILE_SPLITTING.byDay)
+                else if (history.fileSplitting == FILE_SPLITTING.byDay)
                     bufferingDate = bufferingDate.AddDays(1);
 
-                if (((historyBase)history).fileSplitting == FILE_SPLITTING.noSplit || (((historyBase)history).fileSplitting == FILE_SPLITTING.byFleet && (++current_fleetIndex) >= fleets.Length) || bufferingDate > finalDate)
+                if (history.fileSplitting == FILE_SPLITTING.noSplit || (history.fileSplitting == FILE_SPLITTING.byFleet && (++current_fleetIndex) >= fleets.Length) || bufferingDate > finalDate)
                 {
                     iteratingDates = false;
                 }
@@ -525,7 +525,7 @@ namespace AVL_Plus
             }
             else
             {
-                if (((historyBase)history).fileSplitting == FILE_SPLITTING.noSplit)
+                if (history.fileSplitting == FILE_SPLITTING.noSplit)
                 {
                     DialogResult result2 = MessageBox.Show("Proceso terminado. \r\n¿Desea abrir el archivo generado?",
                         "Listo", MessageBoxButtons.YesNo);
