@@ -21,29 +21,26 @@ namespace AVL_Plus
 			bool local = this.chkboxTimeZone.Checked;
 			DateTime fechaInicio;
 			DateTime fechaFinal;
-			DateTime dateTime;
-			string text = "";
+			string counterFileName = "";
 			if (this.chklistEvents.CheckedItems.Count == 1)
 			{
-				text = ((counter)this.chklistEvents.CheckedItems[0]).description.ToLower();
-				text = text.Replace(" ", "_");
-				text = text.Replace("á", "a");
-				text = text.Replace("é", "e");
-				text = text.Replace("í", "i");
-				text = text.Replace("ó", "o");
-				text = text.Replace("ú", "u");
-				text = text.Replace("ñ", "n");
+				counterFileName = ((counter)this.chklistEvents.CheckedItems[0]).description.ToLower();
+				counterFileName = counterFileName.Replace(" ", "_");
+				counterFileName = counterFileName.Replace("á", "a");
+				counterFileName = counterFileName.Replace("é", "e");
+				counterFileName = counterFileName.Replace("í", "i");
+				counterFileName = counterFileName.Replace("ó", "o");
+				counterFileName = counterFileName.Replace("ú", "u");
+				counterFileName = counterFileName.Replace("ñ", "n");
 			}
 			else
 			{
-				text = "contadores";
+				counterFileName = "contadores";
 			}
 			if (local)
 			{
-				dateTime = this.dtpFechaInicio.Value;
-				fechaInicio = dateTime.ToUniversalTime();
-				dateTime = this.dtpFechaFinal.Value;
-				fechaFinal = dateTime.ToUniversalTime();
+				fechaInicio = this.dtpFechaInicio.Value.ToUniversalTime();
+				fechaFinal = this.dtpFechaFinal.Value.ToUniversalTime();
 			}
 			else
 			{
@@ -72,8 +69,8 @@ namespace AVL_Plus
 			FileStream fileStream = null;
 			OleDbConnection oleDbConnection = null;
 			OleDbCommand oleDbCommand = null;
-			string text2 = "";
-			string text3 = "";
+			string failedMobileRows = "";
+			string failedCounterRows = "";
 			dtOps dtOps = new dtOps();
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			switch (fileFormat)
@@ -91,7 +88,7 @@ namespace AVL_Plus
 				saveFileDialog.DefaultExt = "pdf";
 				break;
 			}
-			saveFileDialog.FileName = string.Format("historial_de_{0}.{1}", text, saveFileDialog.DefaultExt);
+			saveFileDialog.FileName = string.Format("historial_de_{0}.{1}", counterFileName, saveFileDialog.DefaultExt);
 			saveFileDialog.RestoreDirectory = true;
 			saveFileDialog.AddExtension = true;
 			if (saveFileDialog.ShowDialog() != DialogResult.OK)
@@ -267,10 +264,9 @@ namespace AVL_Plus
 					}
 					catch
 					{
-						string text4 = text2;
-						text2 = string.Concat(new string[]
+						failedMobileRows = string.Concat(new string[]
 						{
-							text4,
+							failedMobileRows,
 							"('",
 							this.myParent.access_escape(suMobile.mId),
 							"', '",
@@ -356,7 +352,7 @@ namespace AVL_Plus
 				suCounterLog[] counterHistory = this.myDb.getCounterHistory(suMobile.mId, fechaInicio, fechaFinal);
 				if (counterHistory != null && counterHistory.Count<suCounterLog>() > 0)
 				{
-					int num = 0;
+					int rowsWritten = 0;
 					for (int j = 0; j < counterHistory.Count<suCounterLog>(); j++)
 					{
 						Application.DoEvents();
@@ -400,30 +396,28 @@ namespace AVL_Plus
 							this.myDb.stop = false;
 							return;
 						}
-						string text5;
+						string gpsDateStr;
 						if (local && counterHistory[j].gps_UTC != "0000-00-00 00:00:00")
 						{
 							DateTime value = dtOps.getFromStr(counterHistory[j].gps_UTC, DateTimeKind.Utc);
 							value = value.ToLocalTime();
-							text5 = value.ToString("yyyy-MM-dd HH:mm:ss");
+							gpsDateStr = value.ToString("yyyy-MM-dd HH:mm:ss");
 						}
 						else
 						{
-							text5 = counterHistory[j].gps_UTC;
+							gpsDateStr = counterHistory[j].gps_UTC;
 						}
-						string text6 = text5;
-						string text7;
+						string systemDateStr;
 						if (local && counterHistory[j].system_UTC != "0000-00-00 00:00:00")
 						{
 							DateTime value = dtOps.getFromStr(counterHistory[j].system_UTC, DateTimeKind.Utc);
 							value = value.ToLocalTime();
-							text7 = value.ToString("yyyy-MM-dd HH:mm:ss");
+							systemDateStr = value.ToString("yyyy-MM-dd HH:mm:ss");
 						}
 						else
 						{
-							text7 = counterHistory[j].system_UTC;
+							systemDateStr = counterHistory[j].system_UTC;
 						}
-						string text8 = text7;
 						if (flag)
 						{
 							switch (fileFormat)
@@ -445,9 +439,9 @@ namespace AVL_Plus
 									separator,
 									counterHistory[j].unit,
 									separator,
-									text6,
+									gpsDateStr,
 									separator,
-									text8
+									systemDateStr
 								}));
 								break;
 							case 2:
@@ -468,9 +462,9 @@ namespace AVL_Plus
 										"','",
 										this.myParent.access_escape(counterHistory[j].unit),
 										"','",
-										this.myParent.access_escape(text6),
+										this.myParent.access_escape(gpsDateStr),
 										"','",
-										this.myParent.access_escape(text8),
+										this.myParent.access_escape(systemDateStr),
 										"')"
 									});
 									oleDbCommand.ExecuteNonQuery();
@@ -478,13 +472,12 @@ namespace AVL_Plus
 								catch
 								{
 									oleDbCommand.CommandText = "SELECT COUNT(*) FROM `countersLog` WHERE `regId` = '" + counterHistory[j].regId.ToString() + "'";
-									int num3 = (int)oleDbCommand.ExecuteScalar();
-									if (num3 == 0)
+									int existingRows = (int)oleDbCommand.ExecuteScalar();
+									if (existingRows == 0)
 									{
-										string text4 = text3;
-										text3 = string.Concat(new string[]
+										failedCounterRows = string.Concat(new string[]
 										{
-											text4,
+											failedCounterRows,
 											"('",
 											counterHistory[j].regId.ToString(),
 											"','",
@@ -498,9 +491,9 @@ namespace AVL_Plus
 											"','",
 											this.myParent.access_escape(counterHistory[j].unit),
 											"','",
-											this.myParent.access_escape(text6),
+											this.myParent.access_escape(gpsDateStr),
 											"','",
-											this.myParent.access_escape(text8),
+											this.myParent.access_escape(systemDateStr),
 											"')\r\n"
 										});
 									}
@@ -517,16 +510,16 @@ namespace AVL_Plus
 								pdfPTable2.AddCell(new Phrase(Convert.ToString(counterHistory[j].description), font));
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].value.ToString(), font));
 								pdfPTable2.AddCell(new Phrase(counterHistory[j].unit.ToString(), font));
-								pdfPTable2.AddCell(new Phrase(text6.ToString(), font));
-								pdfPTable2.AddCell(new Phrase(text8.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(gpsDateStr.ToString(), font));
+								pdfPTable2.AddCell(new Phrase(systemDateStr.ToString(), font));
 								document.Add(pdfPTable2);
 								break;
 							}
 							}
-							num++;
+							rowsWritten++;
 						}
 					}
-					this.logAdd("Ok (" + num.ToString() + " registros).\r\n");
+					this.logAdd("Ok (" + rowsWritten.ToString() + " registros).\r\n");
 					counterHistory = null;
 				}
 				else
@@ -547,20 +540,17 @@ namespace AVL_Plus
 				oleDbCommand = null;
 				oleDbConnection.Close();
 				oleDbConnection = null;
-				bool flag2 = text2 != "" || text3 != "";
-				if (flag2)
+				if (failedMobileRows != "" || failedCounterRows != "")
 				{
 					frmLog frmLog = new frmLog();
 					frmLog.txtLog.Text = "Por errores no identificados los siguientes registros no pudieron ser guardados:\r\n\r\n";
-					if (text2 != "")
+					if (failedMobileRows != "")
 					{
-						TextBox mListLog = frmLog.txtLog;
-						mListLog.Text = mListLog.Text + "En la tabla `mList`:\r\n" + text2 + "\r\n";
+						frmLog.txtLog.Text = frmLog.txtLog.Text + "En la tabla `mList`:\r\n" + failedMobileRows + "\r\n";
 					}
-					if (text3 != "")
+					if (failedCounterRows != "")
 					{
-						TextBox countersLog = frmLog.txtLog;
-						countersLog.Text = countersLog.Text + "En la tabla `countersLog`:\r\n" + text3 + "\r\n";
+						frmLog.txtLog.Text = frmLog.txtLog.Text + "En la tabla `countersLog`:\r\n" + failedCounterRows + "\r\n";
 					}
 					frmLog.Show();
 				}
