@@ -232,7 +232,6 @@ namespace AVL_Plus
             string
                 s = "\t";
             StreamWriter myTextWriter = null;
-            FileStream myTextStream = null;
             System.Data.OleDb.OleDbConnection MyConnection = null;
             System.Data.OleDb.OleDbCommand MyOleDbCommand = null;
             string sql_mList = "";
