@@ -131,24 +131,24 @@ namespace AVL_Plus
             while (iteratingDates)
             {
                 //updating for monthly queries
-                string DateConcatenadeForFileName = "";
+                string fileNameSuffix = "";
                 if (history.fileSplitting == FILE_SPLITTING.byMonth)
-                    DateConcatenadeForFileName = string.Format("_{0}-{1:00}", bufferingDate.Year, bufferingDate.Month);
+                    fileNameSuffix = string.Format("_{0}-{1:00}", bufferingDate.Year, bufferingDate.Month);
                 else if (history.fileSplitting == FILE_SPLITTING.byDay)
-                    DateConcatenadeForFileName = string.Format("_{0}-{1:00}-{2:00}", bufferingDate.Year, bufferingDate.Month, bufferingDate.Day);
+                    fileNameSuffix = string.Format("_{0}-{1:00}-{2:00}", bufferingDate.Year, bufferingDate.Month, bufferingDate.Day);
                 else if (history.fileSplitting == FILE_SPLITTING.byFleet)
                 {
                     if (fleets.Length > 0)
-                        DateConcatenadeForFileName = string.Format("_{0}", filterToFileName(fleets[current_fleetIndex].f_name));
+                        fileNameSuffix = string.Format("_{0}", filterToFileName(fleets[current_fleetIndex].f_name));
                 }
 
-                current_filename = history.fileBaseName.Insert(history.fileBaseName.Length - 4, DateConcatenadeForFileName);
+                current_filename = history.fileBaseName.Insert(history.fileBaseName.Length - 4, fileNameSuffix);
                 if (System.IO.File.Exists(current_filename))
                 {
-                    bool buce = false;
+                    bool overwrite = false;
                     if (this.chkRewrite.Checked || history.fileSplitting == FILE_SPLITTING.noSplit)
                     {
-                        buce = true;
+                        overwrite = true;
                     }
                     else
                     {
@@ -157,12 +157,12 @@ namespace AVL_Plus
                         "El archivo ya existe", MessageBoxButtons.YesNo);
                         if (result1 == DialogResult.Yes)
                         {
-                            buce = true;
+                            overwrite = true;
                         }
                     }
                     try
                     {
-                        if (buce)
+                        if (overwrite)
                             System.IO.File.Delete(current_filename);
                         else
                             this.myParent.stop = true;
