@@ -351,7 +351,7 @@ namespace AVL_Plus
 
                             itineraryHistory myItHist = (itineraryHistory)history;
 
-                            runMyItHistory2(ref myItHist, initial, real_final, ref myStreamWriter);
+                            runMyItHistoryCSV(ref myItHist, initial, real_final, ref myStreamWriter);
                             //store OVERWORKED object
                             history = myItHist;
                             break;

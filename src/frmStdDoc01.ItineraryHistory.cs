@@ -610,7 +610,7 @@ namespace AVL_Plus
             }
         }
 
-        private void runMyItHistory2(ref itineraryHistory history, DateTime _utcDtInit, DateTime _utcDtEnd, ref StreamWriter _StreamWriter)
+        private void runMyItHistoryCSV(ref itineraryHistory history, DateTime _utcDtInit, DateTime _utcDtEnd, ref StreamWriter _StreamWriter)
         {
             bool applyPointsFilter = true;
             bool runStatSummary = chkboxStatSummary.Checked;
