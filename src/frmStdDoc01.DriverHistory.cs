@@ -25,11 +25,11 @@ namespace AVL_Plus
         private void runDriverHistory(int fileFormat)
         {
             bool applyFilter = true;
-            bool tZoneUTC = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             DateTime tminFecha;
             DateTime tmaxFecha;
 
-            if (tZoneUTC)
+            if (useLocalTime)
             {  // Compara los registros de los ultimos "X" dias en UTC.
                 tminFecha = dtpFechaInicio.Value; 
                 tmaxFecha = dtpFechaFinal.Value;
@@ -411,7 +411,7 @@ namespace AVL_Plus
                         }
 
                         string strDatetime = mDriversLog[i2].drl_UTCdatetime;
-                        if (tZoneUTC && strDatetime != "0000-00-00 00:00:00")
+                        if (useLocalTime && strDatetime != "0000-00-00 00:00:00")
                         {
                             strDatetime = (myDtOps.getFromStr(mDriversLog[i2].drl_UTCdatetime, DateTimeKind.Utc)).ToLocalTime().ToString("yyyy-MM-dd HH:mm:ss");
                         }

@@ -19,10 +19,10 @@ namespace AVL_Plus
     {
         private void runMyStatusHistoryPDF(ref suMobile[] _mobiles, DateTime _utcDtInit, DateTime _utcDtEnd, ref iTextSharp.text.Document PDFdoc, float[] HeaderSizes, float fontSize)
         {
-            bool chboxTimeZone = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             dtOps myDtOps = new dtOps();
 
-            if (chboxTimeZone)
+            if (useLocalTime)
             {
                 _utcDtInit = _utcDtInit.ToUniversalTime();
                 _utcDtEnd = _utcDtEnd.ToUniversalTime();
@@ -79,7 +79,7 @@ namespace AVL_Plus
                                         return;
 
                                     String regDateTime;
-                                    if (chboxTimeZone && mHist[j].datetime_GMT != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].datetime_GMT != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].datetime_GMT, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -137,10 +137,10 @@ namespace AVL_Plus
         {
             string line_sep = "\t";
 
-            bool chboxTimeZone = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             dtOps myDtOps = new dtOps();
 
-            if (chboxTimeZone)
+            if (useLocalTime)
             {
                 _utcDtInit = _utcDtInit.ToUniversalTime();
                 _utcDtEnd = _utcDtEnd.ToUniversalTime();
@@ -204,7 +204,7 @@ namespace AVL_Plus
                                     }
 
                                     String regDateInit;
-                                    if (chboxTimeZone && mHist[j].mDateRec != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].mDateRec != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].mDateRec, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -214,7 +214,7 @@ namespace AVL_Plus
                                         regDateInit = mHist[j].mDateRec;
 
                                     String regDateEnd;
-                                    if (chboxTimeZone && mHist[j].mDateResp != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].mDateResp != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].mDateResp, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -264,10 +264,10 @@ namespace AVL_Plus
         }
         private void runMyQuickMsgHistoryPDF(ref suMobile[] _mobiles, DateTime _utcDtInit, DateTime _utcDtEnd, ref iTextSharp.text.Document PDFdoc, float[] HeaderSizes, float fontSize)
         {
-            bool chboxTimeZone = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             dtOps myDtOps = new dtOps();
 
-            if (chboxTimeZone)
+            if (useLocalTime)
             {
                 _utcDtInit = _utcDtInit.ToUniversalTime();
                 _utcDtEnd = _utcDtEnd.ToUniversalTime();
@@ -331,7 +331,7 @@ namespace AVL_Plus
                                     }
 
                                     String regDateInit;
-                                    if (chboxTimeZone && mHist[j].mDateRec != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].mDateRec != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].mDateRec, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -341,7 +341,7 @@ namespace AVL_Plus
                                         regDateInit = mHist[j].mDateRec;
 
                                     String regDateEnd;
-                                    if (chboxTimeZone && mHist[j].mDateResp != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].mDateResp != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].mDateResp, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -398,10 +398,10 @@ namespace AVL_Plus
         {
             string line_sep = "\t";
 
-            bool chboxTimeZone = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             dtOps myDtOps = new dtOps();
 
-            if (chboxTimeZone)
+            if (useLocalTime)
             {
                 _utcDtInit = _utcDtInit.ToUniversalTime();
                 _utcDtEnd = _utcDtEnd.ToUniversalTime();
@@ -459,7 +459,7 @@ namespace AVL_Plus
                                         return;
 
                                     String regDateTime;
-                                    if (chboxTimeZone && mHist[j].reg_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].reg_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].reg_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -469,7 +469,7 @@ namespace AVL_Plus
                                         regDateTime = mHist[j].reg_datetime;
 
                                     String acceptDateTime;
-                                    if (chboxTimeZone && mHist[j].accept_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].accept_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].accept_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -479,7 +479,7 @@ namespace AVL_Plus
                                         acceptDateTime = mHist[j].accept_datetime;
 
                                     String closeDateTime;
-                                    if (chboxTimeZone && mHist[j].close_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].close_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].close_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -530,7 +530,7 @@ namespace AVL_Plus
                                         if (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0)
                                         {
                                             String logRegDateTime2;
-                                            if (chboxTimeZone && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
+                                            if (useLocalTime && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
                                             {
                                                 DateTime d = myDtOps.getFromStr(mHist[j].statusLog[k].datetime_GMT, DateTimeKind.Utc);
                                                 d = d.ToLocalTime();
@@ -576,10 +576,10 @@ namespace AVL_Plus
         }
         private void runMyServiceHistoryPDF(ref suMobile[] _mobiles, DateTime _utcDtInit, DateTime _utcDtEnd, ref iTextSharp.text.Document PDFdoc, float[] HeaderSizes, float fontSize)
         {
-            bool chboxTimeZone = chkboxTimeZone.Checked;
+            bool useLocalTime = chkboxTimeZone.Checked;
             dtOps myDtOps = new dtOps();
 
-            if (chboxTimeZone)
+            if (useLocalTime)
             {
                 _utcDtInit = _utcDtInit.ToUniversalTime();
                 _utcDtEnd = _utcDtEnd.ToUniversalTime();
@@ -637,7 +637,7 @@ namespace AVL_Plus
                                         return;
 
                                     String regDateTime;
-                                    if (chboxTimeZone && mHist[j].reg_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].reg_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].reg_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -647,7 +647,7 @@ namespace AVL_Plus
                                         regDateTime = mHist[j].reg_datetime;
 
                                     String acceptDateTime;
-                                    if (chboxTimeZone && mHist[j].accept_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].accept_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].accept_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -657,7 +657,7 @@ namespace AVL_Plus
                                         acceptDateTime = mHist[j].accept_datetime;
 
                                     String closeDateTime;
-                                    if (chboxTimeZone && mHist[j].close_datetime != "0000-00-00 00:00:00")
+                                    if (useLocalTime && mHist[j].close_datetime != "0000-00-00 00:00:00")
                                     {
                                         DateTime d = myDtOps.getFromStr(mHist[j].close_datetime, DateTimeKind.Utc);
                                         d = d.ToLocalTime();
@@ -711,7 +711,7 @@ namespace AVL_Plus
                                         if (mHist[j].statusLog != null && mHist[j].statusLog.Length > 0)
                                         {
                                             String logRegDateTime2;
-                                            if (chboxTimeZone && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
+                                            if (useLocalTime && mHist[j].statusLog[k].datetime_GMT != "0000-00-00 00:00:00")
                                             {
                                                 DateTime d = myDtOps.getFromStr(mHist[j].statusLog[k].datetime_GMT, DateTimeKind.Utc);
                                                 d = d.ToLocalTime();
