@@ -101,17 +101,17 @@ namespace AVL_Plus {
             label4.Visible = !myParent.multiFleetMode;
             chklistMovilesOrFleets.Height += myParent.multiFleetMode ? 45 : 0;
             chklistMovilesOrFleets.Top -= myParent.multiFleetMode ? 45 : 0;
-            chkboxNoClose.Visible = (frmType == 1) ? true : false;
-            chkboxNoUserCancel.Visible = (frmType == 1) ? true : false;
-            chkboxStatSummary.Visible = ((frmType == 1 || frmType == 8) && !myParent.multiFleetMode) ? true : false;
+            chkboxNoClose.Visible = (frmType == 1);
+            chkboxNoUserCancel.Visible = (frmType == 1);
+            chkboxStatSummary.Visible = ((frmType == 1 || frmType == 8) && !myParent.multiFleetMode);
             btnRunAccess.Visible = false;
-            btnColConfig.Visible = (frmType == 1 && !myParent.multiFleetMode) ? true : false;
+            btnColConfig.Visible = (frmType == 1 && !myParent.multiFleetMode);
             btnCancel.Left = btnRunCSV.Left;
 
             chkboxAllEvents.Top = chkboxTimeZone.Bottom + chkboxTimeZone.Height / 4;
-            chkboxAllEvents.Visible = (frmType == 2 || frmType == 6 || frmType == 9) ? true : false;
+            chkboxAllEvents.Visible = (frmType == 2 || frmType == 6 || frmType == 9);
             chklistEvents.Top = chkboxAllEvents.Bottom + chkboxAllEvents.Height / 4;
-            chklistEvents.Visible = (frmType == 2 || frmType == 6 || frmType == 9) ? true : false;
+            chklistEvents.Visible = (frmType == 2 || frmType == 6 || frmType == 9);
             chkboxSumCont.Visible = false;
             #region controles según frmType
             switch (frmType) {
