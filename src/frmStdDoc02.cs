@@ -568,7 +568,7 @@ namespace AVL_Plus
         #endregion
 
         #region Other_Methods
-		private void WorkStateForm(bool enabled)
+		private void setWorkingState(bool enabled)
         {
             btnCancel.Visible = enabled;
             btnRunCSV.Enabled = !enabled;
@@ -684,7 +684,7 @@ namespace AVL_Plus
                         return;
                     }
                 }
-                WorkStateForm(true);
+                setWorkingState(true);
                 logClear();
 
                 String strDelimit = "\t";
@@ -771,7 +771,7 @@ namespace AVL_Plus
                             MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                             logAdd("Error al sobrescribir el archivo.\r\n");
                             logAdd("Listo (Cancelado por error).\r\n");
-                            WorkStateForm(false);
+                            setWorkingState(false);
                             return;
                         }
 
@@ -779,7 +779,7 @@ namespace AVL_Plus
                         if (myParent.stop)
                         {
                             logAdd("Cancelado.\r\n");
-                            WorkStateForm(false);
+                            setWorkingState(false);
                             myParent.stop = false;
                             myDb.stop = false;
                             return;
@@ -1026,7 +1026,7 @@ namespace AVL_Plus
                     }
                 }
 				}
-                WorkStateForm(false);
+                setWorkingState(false);
             }
         }
 		
@@ -1050,7 +1050,7 @@ namespace AVL_Plus
                     if (stream != null)
                         stream.Dispose();
 
-                    WorkStateForm(false);
+                    setWorkingState(false);
 				}
 				else{
 					string fleetID = "";
@@ -1107,7 +1107,7 @@ namespace AVL_Plus
                         if (stream != null)
                             stream.Dispose();
 
-                        WorkStateForm(false);
+                        setWorkingState(false);
                     }
 				}
 		}
@@ -1234,7 +1234,7 @@ namespace AVL_Plus
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
                 string File_Name = saveFile.FileName;
-                WorkStateForm(true);
+                setWorkingState(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1249,7 +1249,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkStateForm(false);
+                        setWorkingState(false);
                         return;
                     }
                 }
@@ -1326,7 +1326,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkStateForm(false);
+                    setWorkingState(false);
                     return;
                 }
                 logAdd(string.Format("Total móviles: {0}.\r\n", (MobileList != null ? MobileList.Length.ToString() : "0")));
@@ -1360,7 +1360,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkStateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1450,7 +1450,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkStateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1507,7 +1507,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkStateForm(false);
+                setWorkingState(false);
             }
         }
         #endregion
@@ -1563,7 +1563,7 @@ namespace AVL_Plus
             {
                 string File_Name = saveFile.FileName;
 
-                WorkStateForm(true);
+                setWorkingState(true);
                 logClear();
 
                 logAdd("Preparando archivos para la operación.\r\n");
@@ -1578,7 +1578,7 @@ namespace AVL_Plus
                         MessageBox.Show("Error al sobrescribir el archivo.\r\n" + exc.Message);
                         logAdd("Error al sobrescribir el archivo.\r\n");
                         logAdd("Listo (Cancelado por error).\r\n");
-                        WorkStateForm(false);
+                        setWorkingState(false);
                         return;
                     }
                 }
@@ -1674,7 +1674,7 @@ namespace AVL_Plus
                     MessageBox.Show("Error al crear el archivo.\r\n" + exc.Message);
                     logAdd("Error al crear el archivo.\r\n");
                     logAdd("Cancelado");
-                    WorkStateForm(false);
+                    setWorkingState(false);
                     return;
                 }
 
@@ -1708,7 +1708,7 @@ namespace AVL_Plus
                                 fs.Dispose();
                             break;
                     }
-                    WorkStateForm(false);
+                    setWorkingState(false);
                     myParent.stop = false;
                     myDb.stop = false;
                     return;
@@ -1879,7 +1879,7 @@ namespace AVL_Plus
                                     fs.Dispose();
                                 break;
                         }
-                        WorkStateForm(false);
+                        setWorkingState(false);
                         myParent.stop = false;
                         myDb.stop = false;
                         return;
@@ -1936,7 +1936,7 @@ namespace AVL_Plus
                         MessageBox.Show(String.Format("No se pudo abrir el archivo.\r\n Error: [{0}]", exc.Message));
                     }
                 }
-                WorkStateForm(false);
+                setWorkingState(false);
             }
         }
         #endregion
