@@ -718,7 +718,7 @@ namespace AVL_Plus
             });
         }
 
-        public suDriverLog[] getDrieverHistory(string mId, DateTime dtInit, DateTime dtEnd)
+        public suDriverLog[] getDriverHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
             List<suDriverLog> drivers = readRows<suDriverLog>("SELECT * FROM drivers_log WHERE mId = @p0 ORDER BY rowid", mId);
             return (drivers.Count > 0) ? drivers.ToArray() : null;

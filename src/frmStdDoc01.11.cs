@@ -363,7 +363,7 @@ namespace AVL_Plus
                     return;
                 }
 
-                suDriverLog[] mDriversLog = myDb.getDrieverHistory(myMobile.mId, tminFecha, tmaxFecha);
+                suDriverLog[] mDriversLog = myDb.getDriverHistory(myMobile.mId, tminFecha, tmaxFecha);
 
                 if (mDriversLog != null && mDriversLog.Count() > 0)
                 {
