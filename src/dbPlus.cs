@@ -842,7 +842,7 @@ namespace AVL_Plus
         /// <summary>
         /// Carga las variables CAN del móvil, si no están ya en la base
         /// </summary>
-        public void syncCANEVariables(string mId)
+        public void syncCANVariables(string mId)
         {
             if (readText("SELECT COUNT(*) FROM can_variables WHERE mId = @p0", mId) != "0")
             {

@@ -375,7 +375,7 @@ namespace AVL_Plus
                             selectedStart,
                             selectedEnd
                         );
-                        myDb.syncCANEVariables(itemx.mId);
+                        myDb.syncCANVariables(itemx.mId);
                     }
                     else
                     {
@@ -390,7 +390,7 @@ namespace AVL_Plus
                                 selectedStart,
                                 selectedEnd
                             );
-                            myDb.syncCANEVariables(itemx.mId);
+                            myDb.syncCANVariables(itemx.mId);
                         }
                         else
                         {

@@ -175,7 +175,7 @@ namespace AVL_Plus
                             if (chkboxAllEvents.CheckState == System.Windows.Forms.CheckState.Checked)
                             {
                                 myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, "", bucleDateTime, bucleDateTimeEnd);
-                                myDb.syncCANEVariables(_mobiles[i].mId);
+                                myDb.syncCANVariables(_mobiles[i].mId);
                             }
                             else
                             {
@@ -184,7 +184,7 @@ namespace AVL_Plus
                                 if (canType > -1)
                                 {
                                     myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, canType.ToString(), bucleDateTime, bucleDateTimeEnd);
-                                    myDb.syncCANEVariables(_mobiles[i].mId);
+                                    myDb.syncCANVariables(_mobiles[i].mId);
                                 }
                                 else
                                 {
@@ -305,7 +305,7 @@ namespace AVL_Plus
                             if (chkboxAllEvents.CheckState == System.Windows.Forms.CheckState.Checked)
                             {
                                 myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, "", bucleDateTime, bucleDateTimeEnd);
-                                myDb.syncCANEVariables(_mobiles[i].mId);
+                                myDb.syncCANVariables(_mobiles[i].mId);
                             }
                             else
                             {
@@ -314,7 +314,7 @@ namespace AVL_Plus
                                 if (canType > -1)
                                 {
                                     myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, canType.ToString(), bucleDateTime, bucleDateTimeEnd);
-                                    myDb.syncCANEVariables(_mobiles[i].mId);
+                                    myDb.syncCANVariables(_mobiles[i].mId);
                                 }
                                 else
                                 {
@@ -459,7 +459,7 @@ namespace AVL_Plus
                             if (chkboxAllEvents.CheckState == System.Windows.Forms.CheckState.Checked)
                             {
                                 myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, "", bucleDateTime, bucleDateTimeEnd);
-                                myDb.syncCANEVariables(_mobiles[i].mId);
+                                myDb.syncCANVariables(_mobiles[i].mId);
                             }
                             else
                             {
@@ -468,7 +468,7 @@ namespace AVL_Plus
                                 if (canType > -1)
                                 {
                                     myDb.wService.GetCANEventHistory_v2(ref m_history, _mobiles[i].mId, canType.ToString(), bucleDateTime, bucleDateTimeEnd);
-                                    myDb.syncCANEVariables(_mobiles[i].mId);
+                                    myDb.syncCANVariables(_mobiles[i].mId);
                                 }
                                 else
                                 {
