@@ -106,7 +106,7 @@ namespace AVL_Plus
         // Formatos de fecha y hora a aplicar
         public bool AmPm = false;
         public string timeHourFormat = "hh";
-        public string timeSeccondFormat = ":ss";
+        public string timeSecondFormat = ":ss";
         public string timeAmPmFormat = "tt";
         public string dateFormat = "yyyy-MM-dd";
         public string dateTimeDBFormat = "yyyy-MM-dd HH:mm:ss";
