@@ -435,13 +435,13 @@ namespace AVL_Plus
             if (index == -1)
             {
                 string myCategory = categories[category];
-                string filedInCategory = myIni.GetKeyCryptValue(myCategory, originalName, "");
+                string fieldInCategory = myIni.GetKeyCryptValue(myCategory, originalName, "");
 
-                if (filedInCategory != "")
+                if (fieldInCategory != "")
                 {
-                    int init = (filedInCategory.IndexOf("|") > -1) ? filedInCategory.IndexOf("|") : 0;
-                    column[0] = filedInCategory.Substring(0, init);
-                    column[1] = filedInCategory.Substring(init + 1, 1);
+                    int init = (fieldInCategory.IndexOf("|") > -1) ? fieldInCategory.IndexOf("|") : 0;
+                    column[0] = fieldInCategory.Substring(0, init);
+                    column[1] = fieldInCategory.Substring(init + 1, 1);
                 }
                 else
                 {
