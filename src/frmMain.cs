@@ -13,7 +13,7 @@ namespace AVL_Plus
     {
         public bool stop = false;
         public IniFile.IniFile MyIni;
-        private Thread myTrhead;
+        private Thread myThread;
         private retValues loginResult;
 
         public cfg myCfg = new cfg();
@@ -136,15 +136,15 @@ namespace AVL_Plus
                     mainDb.setLogin(myLogin.txtUser.Text,myLogin.txtPassword.Text,myLogin.txtURL.Text);
 
                     // Crear un thread para el login
-                    myTrhead = new Thread(new ThreadStart(loginJob));
-                    myTrhead.Start();
+                    myThread = new Thread(new ThreadStart(loginJob));
+                    myThread.Start();
 
                     // Mostrar imagen de conexión
                     pictureBox1.Visible = true;
                     statLabel.Text = "Conectando...";
 
                     // Esperar a que termine el thread
-                    while (myTrhead.IsAlive)
+                    while (myThread.IsAlive)
                     {
                         Application.DoEvents();
                         Thread.Sleep(50);
