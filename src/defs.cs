@@ -607,8 +607,6 @@ namespace AVL_Plus
         {
             string strOut = "";
 
-            string strLine = "";
-
             
 
             return strOut;
