@@ -129,7 +129,7 @@ namespace AVL_Plus
         public string colIncDef = "N";
 
 
-        // namagers for values inside colsCfg
+        // indexes for values inside colsCfg
         public const int Const_OriginalName = 0;
         public const int Const_AltName = 1;
         public const int Const_InclChecked = 2;
