@@ -700,7 +700,7 @@ namespace AVL_Plus
             }
             else
             {
-                HeaderFields = new string[0 + 19] { "regId"
+                HeaderFields = new string[19] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "eventID"
@@ -720,7 +720,7 @@ namespace AVL_Plus
                                           , "driverName"
                                           , "roadOverSpeed"
                                         };
-                HeaderSizes = new float[0 + 19] { 0.5f, 0.4f, 1.0f, 0.3f, 1.0f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.4f, 0.5f, 0.4f, 0.3f, 0.5f, 0.6f, 0.8f, 0.6f };
+                HeaderSizes = new float[19] { 0.5f, 0.4f, 1.0f, 0.3f, 1.0f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.4f, 0.5f, 0.4f, 0.3f, 0.5f, 0.6f, 0.8f, 0.6f };
             }
 
         }
@@ -916,7 +916,7 @@ namespace AVL_Plus
             if (privUser)
             {
                 fontSize = 4f;
-                HeaderFields = new string[0 + 21] { "regId"
+                HeaderFields = new string[21] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "mFleetId"
@@ -938,12 +938,12 @@ namespace AVL_Plus
                                           , "heading"
                                           , "age"
                                         };
-                HeaderSizes = new float[0 + 21] { 0.5f, 0.35f, 2.3f, 0.5f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
+                HeaderSizes = new float[21] { 0.5f, 0.35f, 2.3f, 0.5f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
             }
             else
             {
                 fontSize = 5f;
-                HeaderFields = new string[0 + 19] { "regId"
+                HeaderFields = new string[19] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "eventID"
@@ -963,7 +963,7 @@ namespace AVL_Plus
                                           , "heading"
                                           , "age"
                                         };
-                HeaderSizes = new float[0 + 19] { 0.5f, 0.35f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
+                HeaderSizes = new float[19] { 0.5f, 0.35f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
             }
 
         }
