@@ -164,14 +164,14 @@ namespace AVL_Plus
                             myCfg.setSavePass(myLogin.txtPassword.Text, myLogin.chkPass.Checked);
 
                             // Seleccionar cuenta y flota
-                            if (mainDb.wService.matchUserProfile("A").boolValue || mainDb.wService.matchUserProfile("M").boolValue || mainDb.wService.matchUserProfile("P").boolValue || mainDb.wService.matchUserProfile("S").boolValue)
+                            if (mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_ADMIN).boolValue || mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_MONITOR).boolValue || mainDb.wService.matchUserProfile(userProfiles.DEVELOPER_ADMIN).boolValue || mainDb.wService.matchUserProfile(userProfiles.SUPER_ADMIN).boolValue)
                             {
                                 // Mostrar dialogo de seleccion de cuenta y flota
                                 this.myFleetSelect = new frmFleetSelect();
 
                                 try
                                 {
-                                    if ((mainDb.wService.matchUserProfile("P").boolValue || mainDb.wService.matchUserProfile("S").boolValue) && mainDb.syncAccounts().boolValue)
+                                    if ((mainDb.wService.matchUserProfile(userProfiles.DEVELOPER_ADMIN).boolValue || mainDb.wService.matchUserProfile(userProfiles.SUPER_ADMIN).boolValue) && mainDb.syncAccounts().boolValue)
                                     {
                                         myFleetSelect.cmbAccount.SelectedIndexChanged += new System.EventHandler(cmbAccount_SelectedIndexChanged);
 
@@ -213,7 +213,7 @@ namespace AVL_Plus
 
                                         try
                                         {
-                                            if (mainDb.wService.matchUserProfile ("M").boolValue || mainDb.wService.matchUserProfile ("A").boolValue)
+                                            if (mainDb.wService.matchUserProfile (userProfiles.ACCOUNT_MONITOR).boolValue || mainDb.wService.matchUserProfile (userProfiles.ACCOUNT_ADMIN).boolValue)
                                             {
                                                 mainDb.syncFleets("");
                                             }
@@ -332,14 +332,14 @@ namespace AVL_Plus
             } while (!exitLogin);
             myLogin.Dispose();
 
-            if ((mainDb.wService.matchUserProfile("P").boolValue || mainDb.wService.matchUserProfile("S").boolValue) && !String.IsNullOrEmpty(workAccount))
+            if ((mainDb.wService.matchUserProfile(userProfiles.DEVELOPER_ADMIN).boolValue || mainDb.wService.matchUserProfile(userProfiles.SUPER_ADMIN).boolValue) && !String.IsNullOrEmpty(workAccount))
             {
                 this.workAccountName = mainDb.getAccount_name(workAccount);
             }
             else
                 workAccountName = "";
 
-            if (mainDb.wService.matchUserProfile("M").boolValue || mainDb.wService.matchUserProfile("A").boolValue)
+            if (mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_MONITOR).boolValue || mainDb.wService.matchUserProfile(userProfiles.ACCOUNT_ADMIN).boolValue)
             {
                 if (this.multiFleetMode)
                     this.workFleetName = "";
