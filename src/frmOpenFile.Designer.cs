@@ -51,7 +51,7 @@ namespace AVL_Plus
             this.btnOpenHistoryFile.TabIndex = 1;
             this.btnOpenHistoryFile.Text = " Abir Historial de Itinerarios";
             this.btnOpenHistoryFile.UseVisualStyleBackColor = true;
-            this.btnOpenHistoryFile.Click += new System.EventHandler(this.btnOpenItHistoryFile_Click);
+            this.btnOpenHistoryFile.Click += new System.EventHandler(this.btnOpenHistoryFile_Click);
             // 
             // btnOpenSummaryFile
             // 

@@ -21,7 +21,7 @@ namespace AVL_Plus
         {
 
         }
-        private void btnOpenItHistoryFile_Click(object sender, EventArgs e)
+        private void btnOpenHistoryFile_Click(object sender, EventArgs e)
         {
             openFile(fileName);
 
