@@ -718,7 +718,7 @@ namespace AVL_Plus
             });
         }
 
-        public suDriverLog[] getDrieverHistory(string mId, DateTime dtInit, DateTime dtEnd)
+        public suDriverLog[] getDriverHistory(string mId, DateTime dtInit, DateTime dtEnd)
         {
             List<suDriverLog> drivers = readRows<suDriverLog>("SELECT * FROM drivers_log WHERE mId = @p0 ORDER BY rowid", mId);
             return (drivers.Count > 0) ? drivers.ToArray() : null;
@@ -842,7 +842,7 @@ namespace AVL_Plus
         /// <summary>
         /// Carga las variables CAN del móvil, si no están ya en la base
         /// </summary>
-        public void syncCANEVariables(string mId)
+        public void syncCANVariables(string mId)
         {
             if (readText("SELECT COUNT(*) FROM can_variables WHERE mId = @p0", mId) != "0")
             {

@@ -106,7 +106,7 @@ namespace AVL_Plus
         // Formatos de fecha y hora a aplicar
         public bool AmPm = false;
         public string timeHourFormat = "hh";
-        public string timeSeccondFormat = ":ss";
+        public string timeSecondFormat = ":ss";
         public string timeAmPmFormat = "tt";
         public string dateFormat = "yyyy-MM-dd";
         public string dateTimeDBFormat = "yyyy-MM-dd HH:mm:ss";
@@ -129,7 +129,7 @@ namespace AVL_Plus
         public string colIncDef = "N";
 
 
-        // namagers for values inside colsCfg
+        // indexes for values inside colsCfg
         public const int Const_OriginalName = 0;
         public const int Const_AltName = 1;
         public const int Const_InclChecked = 2;
@@ -435,13 +435,13 @@ namespace AVL_Plus
             if (index == -1)
             {
                 string myCategory = categories[category];
-                string filedInCategory = myIni.GetKeyCryptValue(myCategory, originalName, "");
+                string fieldInCategory = myIni.GetKeyCryptValue(myCategory, originalName, "");
 
-                if (filedInCategory != "")
+                if (fieldInCategory != "")
                 {
-                    int init = (filedInCategory.IndexOf("|") > -1) ? filedInCategory.IndexOf("|") : 0;
-                    column[0] = filedInCategory.Substring(0, init);
-                    column[1] = filedInCategory.Substring(init + 1, 1);
+                    int init = (fieldInCategory.IndexOf("|") > -1) ? fieldInCategory.IndexOf("|") : 0;
+                    column[0] = fieldInCategory.Substring(0, init);
+                    column[1] = fieldInCategory.Substring(init + 1, 1);
                 }
                 else
                 {
@@ -607,8 +607,6 @@ namespace AVL_Plus
         {
             string strOut = "";
 
-            string strLine = "";
-
             
 
             return strOut;
@@ -702,7 +700,7 @@ namespace AVL_Plus
             }
             else
             {
-                HeaderFields = new string[0 + 19] { "regId"
+                HeaderFields = new string[19] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "eventID"
@@ -722,7 +720,7 @@ namespace AVL_Plus
                                           , "driverName"
                                           , "roadOverSpeed"
                                         };
-                HeaderSizes = new float[0 + 19] { 0.5f, 0.4f, 1.0f, 0.3f, 1.0f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.4f, 0.5f, 0.4f, 0.3f, 0.5f, 0.6f, 0.8f, 0.6f };
+                HeaderSizes = new float[19] { 0.5f, 0.4f, 1.0f, 0.3f, 1.0f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.4f, 0.5f, 0.4f, 0.3f, 0.5f, 0.6f, 0.8f, 0.6f };
             }
 
         }
@@ -918,7 +916,7 @@ namespace AVL_Plus
             if (privUser)
             {
                 fontSize = 4f;
-                HeaderFields = new string[0 + 21] { "regId"
+                HeaderFields = new string[21] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "mFleetId"
@@ -940,12 +938,12 @@ namespace AVL_Plus
                                           , "heading"
                                           , "age"
                                         };
-                HeaderSizes = new float[0 + 21] { 0.5f, 0.35f, 2.3f, 0.5f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
+                HeaderSizes = new float[21] { 0.5f, 0.35f, 2.3f, 0.5f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
             }
             else
             {
                 fontSize = 5f;
-                HeaderFields = new string[0 + 19] { "regId"
+                HeaderFields = new string[19] { "regId"
                                           , "mId"
                                           , "mDescription"
                                           , "eventID"
@@ -965,7 +963,7 @@ namespace AVL_Plus
                                           , "heading"
                                           , "age"
                                         };
-                HeaderSizes = new float[0 + 19] { 0.5f, 0.35f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
+                HeaderSizes = new float[19] { 0.5f, 0.35f, 2.3f, 0.4f, 1.0f, 0.45f, 1.1f, 0.55f, 0.4f, 2.0f, 0.9f, 0.9f, 0.7f, 0.7f, 0.4f, 0.5f, 0.4f, 0.4f, 0.25f };
             }
 
         }
