@@ -872,30 +872,30 @@ namespace AVL_Plus
 		                            header.WidthPercentage = 100;
 		                            header.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
-                                    header.AddCell(new Phrase(string.Format("mId"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDescription"), myFont));
+                                    header.AddCell(new Phrase("mId", myFont));
+                                    header.AddCell(new Phrase("mDescription", myFont));
 
                                     if (myParent.multiFleetMode)
 		                            {
-				                        header.AddCell(new Phrase(string.Format("mIdFleet"), myFont));
-				                        header.AddCell(new Phrase(string.Format("mFleetName"), myFont));
+				                        header.AddCell(new Phrase("mIdFleet", myFont));
+				                        header.AddCell(new Phrase("mFleetName", myFont));
 		                            }
-                                    header.AddCell(new Phrase(string.Format("mPlaca"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDevice"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDevice_version"), myFont));
+                                    header.AddCell(new Phrase("mPlaca", myFont));
+                                    header.AddCell(new Phrase("mDevice", myFont));
+                                    header.AddCell(new Phrase("mDevice_version", myFont));
 
-                                    header.AddCell(new Phrase(string.Format("mImei"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mPhoneNumber"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDriverId"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDriverName"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mProfile"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mProfileDescr"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mActivo"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mContactName"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mContactNit"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mContactAddress"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mContactEmail"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mContactPhoneNumber"), myFont));
+                                    header.AddCell(new Phrase("mImei", myFont));
+                                    header.AddCell(new Phrase("mPhoneNumber", myFont));
+                                    header.AddCell(new Phrase("mDriverId", myFont));
+                                    header.AddCell(new Phrase("mDriverName", myFont));
+                                    header.AddCell(new Phrase("mProfile", myFont));
+                                    header.AddCell(new Phrase("mProfileDescr", myFont));
+                                    header.AddCell(new Phrase("mActivo", myFont));
+                                    header.AddCell(new Phrase("mContactName", myFont));
+                                    header.AddCell(new Phrase("mContactNit", myFont));
+                                    header.AddCell(new Phrase("mContactAddress", myFont));
+                                    header.AddCell(new Phrase("mContactEmail", myFont));
+                                    header.AddCell(new Phrase("mContactPhoneNumber", myFont));
                                     break;
                                 case 4:	// Lista de vehículos
                                     if (myParent.multiFleetMode)
@@ -915,38 +915,38 @@ namespace AVL_Plus
 		                            header.WidthPercentage = 100;
 		                            header.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
-                                    header.AddCell(new Phrase(string.Format("mId"), myFont));
+                                    header.AddCell(new Phrase("mId", myFont));
                                     if (!myParent.myCfg.fleetNORRITEC)
                                     {
-                                        header.AddCell(new Phrase(string.Format("mDescription"), myFont));
+                                        header.AddCell(new Phrase("mDescription", myFont));
                                     }
                                     else
                                     {
-                                        header.AddCell(new Phrase(string.Format("Nombre"), myFont));
+                                        header.AddCell(new Phrase("Nombre", myFont));
                                     }
 
                                     if (myParent.multiFleetMode)
 		                            {
-				                        header.AddCell(new Phrase(string.Format("mIdFleet"), myFont));
-    				                header.AddCell(new Phrase(string.Format("mFleetName"), myFont));
+				                        header.AddCell(new Phrase("mIdFleet", myFont));
+    				                header.AddCell(new Phrase("mFleetName", myFont));
 		                            }
 
                                     if (!myParent.myCfg.fleetNORRITEC)
                                     {
-                                        header.AddCell(new Phrase(string.Format("mPlaca"), myFont));
+                                        header.AddCell(new Phrase("mPlaca", myFont));
                                     }
                                     else
                                     {
-                                        header.AddCell(new Phrase(string.Format("Cliente"), myFont));
+                                        header.AddCell(new Phrase("Cliente", myFont));
                                     }
 
-                                    header.AddCell(new Phrase(string.Format("mDevice"), myFont));
-		                            header.AddCell(new Phrase(string.Format("mDevice_version"), myFont));
+                                    header.AddCell(new Phrase("mDevice", myFont));
+		                            header.AddCell(new Phrase("mDevice_version", myFont));
 
-		                            header.AddCell(new Phrase(string.Format("mImei"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mPhoneNumber"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mDriverId"), myFont));
-                                    header.AddCell(new Phrase(string.Format("mActivo"), myFont));
+		                            header.AddCell(new Phrase("mImei", myFont));
+                                    header.AddCell(new Phrase("mPhoneNumber", myFont));
+                                    header.AddCell(new Phrase("mDriverId", myFont));
+                                    header.AddCell(new Phrase("mActivo", myFont));
                                     break;
                             }
 
@@ -1303,18 +1303,18 @@ namespace AVL_Plus
                             _PDFHeader.WidthPercentage = 100;
                             _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mId"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDescription"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mPlaca"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDevice"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mId", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDescription", myFont));
+                            _PDFHeader.AddCell(new Phrase("mPlaca", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDevice", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDevice_version"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mImei"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mDevice_version", myFont));
+                            _PDFHeader.AddCell(new Phrase("mImei", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mPhoneNumber"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDriverId"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mPhoneNumber", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDriverId", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mActivo"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mActivo", myFont));
 
                             _PDFDoc.Add(_PDFHeader);
                             break;
@@ -1636,25 +1636,25 @@ namespace AVL_Plus
                             _PDFHeader.WidthPercentage = 100;
                             _PDFHeader.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mId"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDescription"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDevice"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDevice_version"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mImei"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mId", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDescription", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDevice", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDevice_version", myFont));
+                            _PDFHeader.AddCell(new Phrase("mImei", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mPhoneNumber"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDriverId"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mDriverName"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mProfile"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mProfileDescr"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mPhoneNumber", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDriverId", myFont));
+                            _PDFHeader.AddCell(new Phrase("mDriverName", myFont));
+                            _PDFHeader.AddCell(new Phrase("mProfile", myFont));
+                            _PDFHeader.AddCell(new Phrase("mProfileDescr", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mActivo"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mActivo", myFont));
 
-                            _PDFHeader.AddCell(new Phrase(string.Format("mContactName"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mContactNit"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mContactAddress"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mContactEmail"), myFont));
-                            _PDFHeader.AddCell(new Phrase(string.Format("mContactPhoneNumber"), myFont));
+                            _PDFHeader.AddCell(new Phrase("mContactName", myFont));
+                            _PDFHeader.AddCell(new Phrase("mContactNit", myFont));
+                            _PDFHeader.AddCell(new Phrase("mContactAddress", myFont));
+                            _PDFHeader.AddCell(new Phrase("mContactEmail", myFont));
+                            _PDFHeader.AddCell(new Phrase("mContactPhoneNumber", myFont));
 
                             _PDFDoc.Add(_PDFHeader);
                             break;
