@@ -147,16 +147,16 @@ namespace AVL_Plus
                         pdfTable = new PdfPTable(widths);
                         pdfTable.WidthPercentage = 100;
                         pdfTable.DefaultCell.BackgroundColor = BaseColor.LightGray;
-                        pdfTable.AddCell(new Phrase(string.Format("regId"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("mId"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("mDescription"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aType"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aDescription"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aAlert_GMT"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aDeleted"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aDeleted_GMT"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aUserDeleted"), fontHeader));
-                        pdfTable.AddCell(new Phrase(string.Format("aComments"), fontHeader));
+                        pdfTable.AddCell(new Phrase("regId", fontHeader));
+                        pdfTable.AddCell(new Phrase("mId", fontHeader));
+                        pdfTable.AddCell(new Phrase("mDescription", fontHeader));
+                        pdfTable.AddCell(new Phrase("aType", fontHeader));
+                        pdfTable.AddCell(new Phrase("aDescription", fontHeader));
+                        pdfTable.AddCell(new Phrase("aAlert_GMT", fontHeader));
+                        pdfTable.AddCell(new Phrase("aDeleted", fontHeader));
+                        pdfTable.AddCell(new Phrase("aDeleted_GMT", fontHeader));
+                        pdfTable.AddCell(new Phrase("aUserDeleted", fontHeader));
+                        pdfTable.AddCell(new Phrase("aComments", fontHeader));
 
                         pdfDoc.Add(pdfTable);
                         break;

@@ -178,15 +178,15 @@ namespace AVL_Plus
 					pdfPTable = new PdfPTable(relativeWidths);
 					pdfPTable.WidthPercentage = 100f;
 					pdfPTable.DefaultCell.BackgroundColor = BaseColor.LightGray;
-					pdfPTable.AddCell(new Phrase(string.Format("regId", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("mId", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("mDescription", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("counterId", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("counterDescription", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("Value", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("Unit", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("gps_datetime", new object[0]), font));
-					pdfPTable.AddCell(new Phrase(string.Format("system_datetime", new object[0]), font));
+					pdfPTable.AddCell(new Phrase("regId", font));
+					pdfPTable.AddCell(new Phrase("mId", font));
+					pdfPTable.AddCell(new Phrase("mDescription", font));
+					pdfPTable.AddCell(new Phrase("counterId", font));
+					pdfPTable.AddCell(new Phrase("counterDescription", font));
+					pdfPTable.AddCell(new Phrase("Value", font));
+					pdfPTable.AddCell(new Phrase("Unit", font));
+					pdfPTable.AddCell(new Phrase("gps_datetime", font));
+					pdfPTable.AddCell(new Phrase("system_datetime", font));
 					document.Add(pdfPTable);
 					break;
 				}

@@ -197,14 +197,14 @@ namespace AVL_Plus
                         table.DefaultCell.BackgroundColor = BaseColor.LightGray ;
 
                         // Se añaden los encabezados de la tabla.
-                        table.AddCell(new Phrase(string.Format("regId"), font));
-                        table.AddCell(new Phrase(string.Format("mId"), font));
-                        table.AddCell(new Phrase(string.Format("mDescription"), font));
-                        table.AddCell(new Phrase(string.Format("dr_Id"), font));
-                        table.AddCell(new Phrase(string.Format("drl_name"), font));
-                        table.AddCell(new Phrase(string.Format("drl_assign"), font));
-                        table.AddCell(new Phrase(string.Format("drl_user"), font));
-                        table.AddCell(new Phrase(string.Format("drl_datetime"), font));
+                        table.AddCell(new Phrase("regId", font));
+                        table.AddCell(new Phrase("mId", font));
+                        table.AddCell(new Phrase("mDescription", font));
+                        table.AddCell(new Phrase("dr_Id", font));
+                        table.AddCell(new Phrase("drl_name", font));
+                        table.AddCell(new Phrase("drl_assign", font));
+                        table.AddCell(new Phrase("drl_user", font));
+                        table.AddCell(new Phrase("drl_datetime", font));
                         document.Add(table);
                         break;
 

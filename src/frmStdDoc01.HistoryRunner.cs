@@ -101,7 +101,7 @@ namespace AVL_Plus
                 }
                 catch
                 {
-                    logAdd(string.Format("Error al obtener información de flota"));
+                    logAdd("Error al obtener información de flota");
                     setWorkingState(false);
                     this.myParent.stop = false;
                     this.myDb.stop = false;

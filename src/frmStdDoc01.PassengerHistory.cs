@@ -157,17 +157,17 @@ namespace AVL_Plus
                             table = new PdfPTable(widths);
                             table.WidthPercentage = 100;
                             table.DefaultCell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
-                            table.AddCell(new Phrase(string.Format("regId"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("mId"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("mDescription"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_station"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_total"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_doorId"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_ingresos"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_salidas"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("p_bloqueos"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("gps_datetime"), fontPDF));
-                            table.AddCell(new Phrase(string.Format("system_datetime"), fontPDF));
+                            table.AddCell(new Phrase("regId", fontPDF));
+                            table.AddCell(new Phrase("mId", fontPDF));
+                            table.AddCell(new Phrase("mDescription", fontPDF));
+                            table.AddCell(new Phrase("p_station", fontPDF));
+                            table.AddCell(new Phrase("p_total", fontPDF));
+                            table.AddCell(new Phrase("p_doorId", fontPDF));
+                            table.AddCell(new Phrase("p_ingresos", fontPDF));
+                            table.AddCell(new Phrase("p_salidas", fontPDF));
+                            table.AddCell(new Phrase("p_bloqueos", fontPDF));
+                            table.AddCell(new Phrase("gps_datetime", fontPDF));
+                            table.AddCell(new Phrase("system_datetime", fontPDF));
                             document.Add(table);
                             break;
                     }

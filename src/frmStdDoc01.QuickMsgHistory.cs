@@ -177,16 +177,16 @@ namespace AVL_Plus
                         table.WidthPercentage = 100;
                         table.DefaultCell.BackgroundColor = BaseColor.LightGray;
 
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("regId"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mId"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mDescription"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mDriverId"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mDriver"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mDateRec"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mDateResp"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mServiceId"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mMessage"), pFont));
-                        table.AddCell(new iTextSharp.text.Phrase(string.Format("mStatus"), pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("regId", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mId", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mDescription", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mDriverId", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mDriver", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mDateRec", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mDateResp", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mServiceId", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mMessage", pFont));
+                        table.AddCell(new iTextSharp.text.Phrase("mStatus", pFont));
 
                         document.Add(table);
                         break;
