@@ -123,7 +123,7 @@ namespace AVL_Plus
                 
                 if (myCfg[1] == "Y")
                 {
-                    hdrFlags[i] = (myCfg[1] == "Y" ? true : false);
+                    hdrFlags[i] = (myCfg[1] == "Y");
 
                     if(hdrStrLine != "") hdrStrLine += String.Format("{0}", csvSeparator);
 

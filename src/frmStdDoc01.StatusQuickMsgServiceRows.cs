@@ -859,11 +859,11 @@ namespace AVL_Plus
                     {
                         for (int i = 0; i < colCfgForm.dgColsConfigIt.RowCount; i++)
                         {
-                            myParent.myCfg.setColCfg(myParent.myCfg.cat_ItHistory, String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[0].Value), String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[2].Value), (String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[1].Value) == "Y") ? true : false);
+                            myParent.myCfg.setColCfg(myParent.myCfg.cat_ItHistory, String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[0].Value), String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[2].Value), String.Format("{0}", colCfgForm.dgColsConfigIt.Rows[i].Cells[1].Value) == "Y");
                         }
                         for (int i = 0; i < colCfgForm.dgColsConfigPoints.RowCount; i++)
                         {
-                            myParent.myCfg.setColCfg(myParent.myCfg.cat_ItHistory, String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[0].Value), String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[2].Value), (String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[1].Value) == "Y") ? true : false);
+                            myParent.myCfg.setColCfg(myParent.myCfg.cat_ItHistory, String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[0].Value), String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[2].Value), String.Format("{0}", colCfgForm.dgColsConfigPoints.Rows[i].Cells[1].Value) == "Y");
                         }
                     }
                     colCfgForm.Dispose();
